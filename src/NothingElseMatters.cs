@@ -420,6 +420,13 @@ public partial class RMScript : RandomMap
         XPRate
     };
 
+    // default priority is 2, high priority is 1
+    public enum TriggerPriority
+    {
+        High = 1,
+        Default = 2,
+    }
+
     public enum timeOfDay
     {
         eTimeOfDayMorning,

@@ -171,7 +171,7 @@ public partial class RMScript : RandomMap
     }
 
     //Sets a trigger that will watch a player and when they reach a specifc population it will "boost" or debuff some units. Use a positive value to increase..
-    public void UtilsCT_SetDPSPopCheckToggle(float nDPS, List<string> UnitList, int nModPlayerID, int nChechPlayerID, int nCheckCount, bool bIsMelee)
+    public void UtilsCT_SetDPSPopCheckToggle(float nDPS, List<string> UnitList, int nModPlayerID, int nChechPlayerID, int nCheckCount, bool bIsMelee = true)
     {
         //Set up the values to use as boosts
         float dpsBoost = nDPS;

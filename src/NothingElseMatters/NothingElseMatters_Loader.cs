@@ -872,7 +872,7 @@ public partial class RMScript : RandomMap {
         int num = this.CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + this.m_CurrentCTTriggerIndex, true, true);
         foreach (string current in UnitList)
         {
-            this.TriggerEffect_ModifyProtounit(nPlayerID, current, (!isMelee) ? RMScript.ModifyProtoUnitFields.RangedBonusVsAbstractShip : RMScript.ModifyProtoUnitFields.HandBonusVsAbstractShip, nVS_SHP);
+            this.TriggerEffect_ModifyProtounit(nPlayerID, current, (!isMelee) ? RMScript.ModifyProtoUnitFields.RangedBonusVsShip : RMScript.ModifyProtoUnitFields.HandBonusVsShip, nVS_SHP);
         }
         this.m_CurrentCTTriggerIndex++;
         return num;
@@ -893,7 +893,7 @@ public partial class RMScript : RandomMap {
         RandomMap.SetTriggerRunImmediately(true);
         foreach (string current in UnitList)
         {
-            this.TriggerEffect_ModifyProtounit(nPlayerID, current, isMelee ? RMScript.ModifyProtoUnitFields.HandBonusVsHeroic : RMScript.ModifyProtoUnitFields.RangedBonusVsGaia, nVS_VIL);
+            this.TriggerEffect_ModifyProtounit(nPlayerID, current, isMelee ? RMScript.ModifyProtoUnitFields.HandBonusVsAbstractVillager : RMScript.ModifyProtoUnitFields.RangedBonusVsAbstractVillager, nVS_VIL);
         }
         this.m_CurrentCTTriggerIndex++;
         return num;

@@ -25,7 +25,7 @@ public partial class RMScript : RandomMap {
                     foreach (string szEnemiesDefeatedID in szEnemiesDefeatedIDs) {
                         nEnemiesDefeatedIDs.Add(Convert.ToInt32(szEnemiesDefeatedID));
                     }
-                    Core_Selmevo_SpecificEnemiesDefeated(nQuestId, nEnemiesDefeatedIDs, nUnitCount, bIncludeBuildings);
+                    Core_Celeste_SpecificEnemiesDefeated(nQuestId, nEnemiesDefeatedIDs, nUnitCount, bIncludeBuildings);
                     return;
                 }
             }
@@ -186,7 +186,7 @@ public partial class RMScript : RandomMap {
 
     private void Core_GTPopCostCheat(int nPlayerId, int triggerId) {
         SwitchToTrigger(triggerId);
-        string[] lHighPopCostUnits = UtilsCH_GetHighPopCostUnits(nPlayerId);
+        List<string> lHighPopCostUnits = UtilsCH_GetHighPopCostUnits(nPlayerId);
         foreach(string highPopCostUnit in lHighPopCostUnits) {
             TriggerEffect_ModifyProtounit(nPlayerId, highPopCostUnit, ModifyProtoUnitFields.PopulationCount, -50);
         }
@@ -680,7 +680,7 @@ public partial class RMScript : RandomMap {
 
         CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Walls", true, true, false, 4, false, true);
         TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictWall" : "CoopPlayer_Failed_RestrictWall", 1);
-        string[] walls = UtilsCH_GetListOfWalls(playerId);
+        List<string> walls = UtilsCH_GetListOfWalls(playerId);
         foreach(string wall in walls) {
             TriggerCondition_PlayerIsBuilding(playerId, wall, ">", 0);
         }

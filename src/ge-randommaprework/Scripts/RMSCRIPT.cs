@@ -3,6 +3,12 @@ using System.Collections.Generic;
 
 public partial class RMScript : RandomMap
 {
+   // Indexes into m_CivNameArray
+   private const int CIV_EGYPT = 1;
+   private const int CIV_ROMAN = 4;
+   private const int CIV_BABYLON = 5;
+   private const int CIV_NORSE = 6;
+
 //Utility functions
    // Description: Retrieves the name of the scout for each civ.
    public string UtilsCH_GetScout(int PlayerID)

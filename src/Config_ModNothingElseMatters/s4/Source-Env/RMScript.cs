@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
-using rab_tools;
-using rab_helpers;
-using rab_trigger;
-using rab_object;
-using rab_reformat;
 
 public partial class RMScript : RandomMap
 {

@@ -161,41 +161,6 @@ public partial class RMScript:RandomMap
 		},
 	};
 
-	public enum FactorySubType
-	{
-		INF01,
-		INF02,
-		ARC01,
-		ARC02,
-		CAV01,
-		CAV02,
-		NAV01,
-		SIE01,
-		SPC01,
-		SPC02,
-		SPC03,
-		PALI,
-		OFC01,
-		FORT,
-		SIEGE_ONAGER
-	};
-
-	public class FactoryTechInfo
-	{
-		public string m_BuildingName;
-		public int m_Tier;  // 1:Default, 2:Silver, 3:Gold
-		public FactorySubType m_TechCategory;
-		public FactorySubType m_SubCategory;
-
-		public FactoryTechInfo(string buildingName, int tier, FactorySubType techCategory, FactorySubType subCategory)
-		{
-			m_BuildingName = buildingName;
-			m_Tier = tier;
-			m_TechCategory = techCategory;
-			m_SubCategory = subCategory;
-		}
-	}
-
 	// <Factory>, <Tier>, <TechCategory>, <SubCategory>
 	public static List<FactoryTechInfo>[] m_MILITARY_FACTORIES = new List<FactoryTechInfo>[]
 	{
@@ -500,37 +465,6 @@ public partial class RMScript:RandomMap
 	};
 
 	// <Factory>, <UnitName or tech ID>, <Tier>, <TechCategory>, <DoNotRecord>
-	public enum MiscTechType
-	{
-		TechSPC,
-		TechTOW,
-		TechWAL,
-		TechECO,
-		TechARM,
-		TechHAL,
-		TechINF,
-		TechARC,
-		TechCAV,
-	};
-
-	public class MiscTechInfo
-	{
-		public string m_BuildingName;
-		public int m_ID;
-		public int m_Tier; 
-		public MiscTechType m_TechType;
-		public bool m_DoNOTRecord;
-
-		public MiscTechInfo(string buildingName, int id, int tier, MiscTechType type, bool doNOTRecord)
-		{
-			m_BuildingName = buildingName;
-			m_ID = id;
-			m_Tier = tier;
-			m_TechType = type;
-			m_DoNOTRecord = doNOTRecord;
-		}
-	}
-
 	public static List<MiscTechInfo>[] m_MISC_TECH = new List<MiscTechInfo>[]
 	{
 		// Greek
@@ -1034,68 +968,6 @@ public partial class RMScript:RandomMap
 		},
 	};
 	
-	public enum UnitClassType
-	{
-		Cavalry,
-		Infantry,
-		Siege,
-		Priest,
-		Archery,
-		Ship,
-		Animal
-	};
-
-	public enum UnitRoleType
-	{
-		Ram,
-		Trebuchet,
-		RangedSiege,
-		AdvisorUnit,
-		Basic,
-		Heavy,
-		Ranged,
-		AntiArchery,
-		AntiCavalry,
-		AntiInfantry,
-		AntiShip,
-		HealOnly,
-		Convert,
-		Unique
-	};
-
-	public enum UnitAttackInfo
-	{
-		None,
-		Melee,
-		Ranged,
-		Both
-	};
-
-	public class UnitTechInfo
-	{
-		public string m_UnitNameNotPrefixed;
-		public string m_UnitName;
-		public int m_ID;
-		public int m_Tier; 
-		public FactorySubType m_PairedFactoryTechType;
-		public bool m_IsAdvisorUnit;
-		public UnitClassType m_UnitClassType;
-		public UnitRoleType m_UnitRoleType;
-		public UnitAttackInfo m_UnitAttackInfo = UnitAttackInfo.None;
-
-		public UnitTechInfo(string unitNameNotPrefixed, int id, int tier, FactorySubType techType, bool isAdvisorUnit, UnitClassType classType, UnitRoleType roleType, UnitAttackInfo attackType)
-		{
-			m_UnitNameNotPrefixed = unitNameNotPrefixed;
-			m_ID = id;
-			m_Tier = tier;
-			m_PairedFactoryTechType = techType;
-			m_IsAdvisorUnit = isAdvisorUnit;
-			m_UnitClassType = classType;
-			m_UnitRoleType = roleType;
-			m_UnitAttackInfo = attackType;
-		}
-	}
-
 	public static List<UnitTechInfo>[] m_MILITARY_UNITS = new List<UnitTechInfo>[]
 	{
 		// Greek
@@ -1370,18 +1242,6 @@ public partial class RMScript:RandomMap
 	};
 
 	// <Milestone>, <ID>
-	public class MilestoneTechInfo
-	{
-		public string m_Name;
-		public int m_ID;
-
-		public MilestoneTechInfo(string name, int id)
-		{
-			m_Name = name;
-			m_ID = id;
-		}
-	}
-
 	public static List<MilestoneTechInfo>[] m_MILESTONE_TECH = new List<MilestoneTechInfo>[]
 	{
 		new List<MilestoneTechInfo>()
