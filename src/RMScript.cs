@@ -326,6 +326,7 @@ public partial class RMScript : RandomMap
                     break;
             }
             RandomMap.SetLightingSet(strStartingLightName);
+            m_TODStarted = true;
         }
     }
     #endregion
