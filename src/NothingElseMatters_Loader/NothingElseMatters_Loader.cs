@@ -733,7 +733,7 @@ using System.Linq;
                 {
                     if (RandomMap.IsPlayerHuman(iPlayer) == false)
                     {
-                        TriggerEffect_AIFunc(iPlayer, "RMUpdate_setPlayerLevel", 8);
+                        TriggerEffect_AIFunc(iPlayer, "RMUpdate_SetPlayerLevel", 8);
                     }
                 }
 

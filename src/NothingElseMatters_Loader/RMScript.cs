@@ -413,6 +413,8 @@ public partial class RMScript : RandomMap {
             RandomMap.Info("No CoopPlayerID specified, defaulting to 3");
             nCoopPlayerId = 3;
         }
+        _mainPlayerId = nMainPlayerId;
+        _coopPlayerId = nCoopPlayerId;
 
         if (!RandomMap.VariableGet("OptionalRestrictTraining", (bool)false)) {
             RandomMap.Info("No optional Training Restrictions");

@@ -220,7 +220,7 @@ public partial class RMScript : RandomMap
 		int seconds = VariableGet("TimeFailedSeconds", 0);
 
 		// Reset the restriction, we might have discovered a timeout through previous saving/resuming
-		if (minutes > 0)
+		if ((3600f*hours)+(60f*minutes)+seconds > 0)
 		{
 			CreateTrigger("UtilsGT_OR_TimeFailed", true, true, false, 4, false, false);
 				RemoveTriggerCondition("Always");
