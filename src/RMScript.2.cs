@@ -106,7 +106,7 @@ public partial class RMScript : RandomMap
 	// Player  Action Group
 	public void TriggerEffect_PlayerDestroyAllUnits(int playerID)
 	{
-		AddTriggerEffect("Player Destroy All Buildings");
+		AddTriggerEffect("Player Destroy All Units");
 		SetTriggerEffectParamInt("Player", playerID);
 	}
 
