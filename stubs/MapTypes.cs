@@ -157,7 +157,7 @@ public class ObjectDef : Placeable
 
     public void PlaceAtLoc(int player, float xFraction, float zFraction, int count)
     {
-        UnitsPlaced.AddRange(RandomMap.PlaceUnits("ObjectDef " + Name + " [" + string.Join(", ", Items) + "]", player, xFraction, zFraction, count * m_UnitsPerPlacement));
+        UnitsPlaced.AddRange(RandomMap.PlaceUnits(this, "ObjectDef " + Name + " [" + string.Join(", ", Items) + "]", player, xFraction, zFraction, count * m_UnitsPerPlacement));
     }
 
     public void PlaceInArea(int player, Area area, int count)
@@ -198,7 +198,7 @@ public class Grouping : Placeable
 
     public int PlaceAtLoc(int player, float xFraction, float zFraction, int count)
     {
-        return RandomMap.PlaceUnits("Grouping " + Name + " [" + GroupingFile + "]", player, xFraction, zFraction, count).Count;
+        return RandomMap.PlaceUnits(this, "Grouping " + Name + " [" + GroupingFile + "]", player, xFraction, zFraction, count).Count;
     }
 
     public int PlaceInArea(int player, Area area, int count)
@@ -234,6 +234,6 @@ public class Nugget : Placeable
 
     public int PlaceAtLoc(int player, float xFraction, float zFraction, int count)
     {
-        return RandomMap.PlaceUnits(Name, player, xFraction, zFraction, count).Count;
+        return RandomMap.PlaceUnits(this, Name, player, xFraction, zFraction, count).Count;
     }
 }

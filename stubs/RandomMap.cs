@@ -99,6 +99,7 @@ public class RandomMap
     public static List<ExternalObject> ExternalObjects = new List<ExternalObject>();
     public static List<Area> Areas = new List<Area>();
     public static List<string> Placements = new List<string>();
+    public static List<Placeable> Placed = new List<Placeable>();
     public static List<Army> Armies = new List<Army>();
     public static List<float[]> Units = new List<float[]>();
     public static Dictionary<string, List<Constraint>> mQuestTargetConstraints = new Dictionary<string, List<Constraint>>();
@@ -124,6 +125,7 @@ public class RandomMap
         ExternalObjects = new List<ExternalObject>();
         Areas = new List<Area>();
         Placements = new List<string>();
+        Placed = new List<Placeable>();
         Armies = new List<Army>();
         Units = new List<float[]>();
         mQuestTargetConstraints = new Dictionary<string, List<Constraint>>();
@@ -432,9 +434,10 @@ public class RandomMap
         z = Units[unit][1];
     }
 
-    // Places count units at a location in fractions; returns their ids.
-    internal static List<int> PlaceUnits(string what, int player, float xFraction, float zFraction, int count)
+    // Places count units of what at a location in fractions; returns their ids.
+    internal static List<int> PlaceUnits(Placeable placed, string what, int player, float xFraction, float zFraction, int count)
     {
+        Placed.Add(placed);
         Placements.Add(what + " x" + count + " for player " + player + " at " + Text(xFraction) + "," + Text(zFraction));
         List<int> ids = new List<int>();
         for (int i = 0; i < count; i++)

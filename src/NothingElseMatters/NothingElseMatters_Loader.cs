@@ -358,7 +358,7 @@ public partial class RMScript : RandomMap {
             }
             else
             {
-                num = RandomMap.RandInt(1, 4);
+                num = RandomMap.RandInt(0, 3);
             }
             RandomMap.Info("SetTimeOfDay Setting random time of day " + num);
         }
