@@ -51,8 +51,8 @@ public static class Program
         RandomMap.ObjectReplacements.ForEach(r => Console.WriteLine("  " + r.Key + " -> " + r.Value));
         Console.WriteLine("Cliff replacements:");
         RandomMap.CliffReplacements.ForEach(r => Console.WriteLine("  " + r.Key + " -> " + r.Value));
-        Console.WriteLine("Areas built:");
-        RandomMap.Areas.FindAll(a => a.Built).ForEach(a => Console.WriteLine("  " + a.Name));
+        Console.WriteLine("Areas:");
+        RandomMap.Areas.ForEach(a => Console.WriteLine("  " + a.Name + (a.Built ? " built" : "") + (a.TerrainType != null ? " terrain " + a.TerrainType : "")));
         Console.WriteLine("Placements:");
         RandomMap.Placements.ForEach(line => Console.WriteLine("  " + line));
         Console.WriteLine("Triggers:");

@@ -22,7 +22,7 @@ public class MainTests
     [Fact]
     public void MainWithoutScenarioFileFails()
     {
-        Host.RunMain("QuestID=5");
+        Host.RunMain("QuestID=5", "scenarioFile=");
 
         Assert.Equal("Failed to load. Invalid scenarioFile.", RandomMap.Status.Last());
         Assert.Empty(RandomMap.Triggers);
