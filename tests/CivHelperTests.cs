@@ -41,6 +41,10 @@ public class CivHelperTests
         Assert.DoesNotContain("Ro_Arc_Bowman", script.UtilsCH_GetMilitaryByAttackType(3, RMScript.UnitAttackInfo.Melee));
         Assert.Equal(new[] { 57, 58 }, script.UtilsCH_GetAllResearchTechsByType(2, RMScript.MiscTechType.TechWAL));
         Assert.Equal(58, script.UtilsCH_GetMiscTechByTypeAndAge(2, RMScript.MiscTechType.TechWAL, 4));
+        Assert.Equal("Ro_Inf_Legionary", script.UtilsCH_GetCustomSurvivalUnit(3));
+        Assert.Equal("No_Bldg_Barracks", script.UtilsCH_GetCustomSiegeBuilding(2));
+        Assert.Equal("Gr_Cav_Hetairoi_C", script.UtilsCH_GetSkirmishGuardUnit(1, 4));
+        Assert.Equal(15, script.UtilsCH_GetNodeCaptureUnits(2)["No_Inf_Axeman"]);
     }
 
     [Fact]
