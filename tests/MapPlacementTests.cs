@@ -202,4 +202,18 @@ public class MapPlacementTests
         Assert.Contains("[TreeRomanSycamore x1]", RandomMap.Placements[4]);
         Assert.Equal(5, RandomMap.Placements.Count);
     }
+
+    [Fact]
+    public void PlayerAreasPlaceQuestTargetsAtTheCentreOfTheAreaBuilt()
+    {
+        RandomMap.Reset(1);
+        RandomMap.AddPlayer("Norse", 1, false, 0.33f, 0.8f);
+        RandomMap.AddPlayer("Greek", 0, true, 0.85f, 0.5f);
+        RMScript script = new RMScript();
+        typeof(RMScript).GetMethod("CreatePlayerAreas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, new[] { typeof(Class), typeof(int) })
+            .Invoke(script, new object[] { new Class("PlayerAreas"), 400 });
+
+        Assert.Equal(2, RandomMap.FindArea("Player1").PlayerArea);
+        Assert.Equal(new[] { "Player1" }, RandomMap.mQuestTargetPlaceAtCenter.Keys);
+    }
 }

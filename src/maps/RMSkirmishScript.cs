@@ -199,7 +199,7 @@ public partial class RMScript : RandomMap
 			playerArea.SetQuest(true);
 			playerArea.Build();
 
-			SetQuestTargetPlaceAtCenter("Player" + p, true);
+			SetQuestTargetPlaceAtCenter("Player" + (areaNumber - 1), true);
 		}
 	}
 
