@@ -657,7 +657,7 @@ using System.Linq;
             Core_DefeatManager();
             Core_OptionalManager();
             Core_QuestTypeManager();
-            Core_Selmevo_EventManager();
+            Core_Celeste_EventManager();
             Core_SetAIData();
 
             _gtInitComplete = true;

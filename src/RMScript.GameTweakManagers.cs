@@ -271,7 +271,7 @@ public partial class RMScript : RandomMap {
         }
     }
 
-    private void Core_Selmevo_EventManager() {
+    private void Core_Celeste_EventManager() {
         if (_gtInitComplete) {
             return;
         }

@@ -705,7 +705,7 @@ public partial class RMScript : RandomMap
 		}
 
 		if (age < 1) return;
-		CreateTrigger("UtilsSelmevo_Force_Age_" + age + "_P" + playerId, true, true, false);
+		CreateTrigger("UtilsCeleste_Force_Age_" + age + "_P" + playerId, true, true, false);
 		for (var i = 2; i <= age; i++)
 		{
 			if (UtilsCH_IsCivMatching(playerId, 2) || age == 2 && UtilsCH_IsCivMatching(playerId, 5)) break;
