@@ -30,8 +30,8 @@ public partial class RMScript : RandomMap {
                 }
             }
             
-            int nAllowAutoResignTrigger = CreateTrigger("UtilsGT_DM_AllowAutoResign", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
-            int nMainTrigger = CreateTrigger("UtilsGT_DM_MAIN", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);      
+            int nAllowAutoResignTrigger = CreateTrigger("UtilsGT_DM_AllowAutoResign", isActive: true, runImmediately: true, isLooping: false, priority: 4);
+            int nMainTrigger = CreateTrigger("UtilsGT_DM_MAIN", isActive: true, runImmediately: true, isLooping: false, priority: 4);      
 
             // -- Enemies get defeated if (and only if) there all allies (INCLUDING Teammates)
             TriggerEffect_QuestVarSet("ENEMIES_DEFEATED", 1);
@@ -252,19 +252,19 @@ public partial class RMScript : RandomMap {
 
         int nQuestId = RandomMap.VariableGet("QuestID", 0);
         if (RandomMap.VariableGet("IsLEGENDARY", (bool)false) && nQuestId>0) {
-            CreateTrigger("UtilsGT_LegendaryCompleteTracker", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+            CreateTrigger("UtilsGT_LegendaryCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerCondition_IsQuestComplete(nQuestId);
             TriggerEffect_QuestObjectiveComplete(10103, "LegendaryCompleteTracker");
             TriggerEffect_QuestObjectiveComplete(99001, "LegendaryCompleteTracker"); // Ashoka or Mookase(fog) Legendary Complete - attached to All of Asia
         }       
         else if (RandomMap.VariableGet("bIsELITE", (bool)false) && nQuestId>0) {
-            CreateTrigger("UtilsGT_EliteCompleteTracker", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+            CreateTrigger("UtilsGT_EliteCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerCondition_IsQuestComplete(nQuestId);
             TriggerEffect_QuestObjectiveComplete(10103, "EliteCompleteTracker");
             TriggerEffect_QuestObjectiveComplete(99001, "EliteCompleteTracker"); // Ashoka or Mookase(fog) Elite Complete - attached to All of Asia
         }
         else if (RandomMap.VariableGet("IsREPEAT", (bool)false) && nQuestId>0) {
-            CreateTrigger("UtilsGT_RepeatCompleteTracker", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+            CreateTrigger("UtilsGT_RepeatCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerCondition_IsQuestComplete(nQuestId);
             TriggerEffect_QuestObjectiveComplete(10103, "RepeatCompleteTracker");
             TriggerEffect_QuestObjectiveComplete(99001, "RepeatCompleteTracker"); // Ashoka or Mookase(fog) Repeat Complete - attached to All of Asia
@@ -312,7 +312,7 @@ public partial class RMScript : RandomMap {
                     break;
             }
             if(nObjectiveIds.Length>0) {
-                CreateTrigger("UtilsGT_Event_LegendaryCompleteTracker", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+                CreateTrigger("UtilsGT_Event_LegendaryCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
                 TriggerCondition_IsQuestComplete(nQuestId);
                 foreach(int objective in nObjectiveIds) {
                     TriggerEffect_QuestObjectiveComplete(objective, "EventLegendaryCompleteTracker");
@@ -339,7 +339,7 @@ public partial class RMScript : RandomMap {
                     break;
             }
             if(nObjectiveId>0) {
-                CreateTrigger("UtilsGT_Event_EliteCompleteTracker", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+                CreateTrigger("UtilsGT_Event_EliteCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
                 TriggerCondition_IsQuestComplete(nQuestId);
                 TriggerEffect_QuestObjectiveComplete(nObjectiveId, "EventEliteCompleteTracker");
             }
@@ -364,7 +364,7 @@ public partial class RMScript : RandomMap {
                     break;
             }
             if(nObjectiveId>0) {
-                CreateTrigger("UtilsGT_Event_RepeatCompleteTracker", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+                CreateTrigger("UtilsGT_Event_RepeatCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
                 TriggerCondition_IsQuestComplete(nQuestId);
                 TriggerEffect_QuestObjectiveComplete(nObjectiveId, "EventRepeatCompleteTracker");
             }
@@ -392,7 +392,7 @@ public partial class RMScript : RandomMap {
                     break;
             }
             if(nObjectiveId>0) {
-                CreateTrigger("UtilsGT_Event_CoopCompleteTracker", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+                CreateTrigger("UtilsGT_Event_CoopCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
                 TriggerCondition_IsQuestComplete(nQuestId);
                 TriggerEffect_QuestObjectiveComplete(nObjectiveId, "EventCoopCompleteTracker");
             }
@@ -629,7 +629,7 @@ public partial class RMScript : RandomMap {
             TriggerEffect_QuestObjectiveFail(nQuestId, "OptionalRestrictCaravans");
         }
 
-        CreateTrigger("UtilsGT_OR_P" + playerId + "_No_Caravans", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+        CreateTrigger("UtilsGT_OR_P" + playerId + "_No_Caravans", isActive: true, runImmediately: true, isLooping: false, priority: 4);
         TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictCaravans" : "CoopPlayer_Failed_RestrictCaravans", 1);
         TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetCaravan(playerId), ">", 0);
         RandomMap.Info("Caravan Restriction Trigger Built");
@@ -653,7 +653,7 @@ public partial class RMScript : RandomMap {
             TriggerEffect_QuestObjectiveFail(nQuestId, "OptionalRestrictFarms");
         }
 
-        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Farms", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Farms", isActive: true, runImmediately: true, isLooping: false, priority: 4);
         RemoveTriggerCondition("Always");
         TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictFarms" : "CoopPlayer_Failed_RestrictFarms", 1);
         string civ = RandomMap.GetPlayerCiv(playerId);
@@ -710,7 +710,7 @@ public partial class RMScript : RandomMap {
             TriggerEffect_QuestObjectiveFail(nQuestId, "OptionalRestrictMarkets");
         }
 
-        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Markets", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Markets", isActive: true, runImmediately: true, isLooping: false, priority: 4);
         RemoveTriggerCondition("Always");
         TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictMarkets" : "CoopPlayer_Failed_RestrictMarkets", 1);
         TriggerCondition_PlayerIsBuilding(playerId, civPrefix + "Bldg_Market", ">", 0);
@@ -735,7 +735,7 @@ public partial class RMScript : RandomMap {
             TriggerEffect_QuestObjectiveFail(nQuestId, "OptionalRestrictGuardTowers");
         }
 
-        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_GuardTowers", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_GuardTowers", isActive: true, runImmediately: true, isLooping: false, priority: 4);
         TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictGuardTowers" : "CoopPlayer_Failed_RestrictGuardTowers", 1);
         TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetGuardtower(playerId), ">", 0);
         RandomMap.Info("Guard Tower Restriction Trigger built");
@@ -759,7 +759,7 @@ public partial class RMScript : RandomMap {
             TriggerEffect_QuestObjectiveFail(nQuestId, "OptionalRestrictFortress");
         }
 
-        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Fortress", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+        CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Fortress", isActive: true, runImmediately: true, isLooping: false, priority: 4);
         TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictFortress" : "CoopPlayer_Failed_RestrictFortress", 1);
         TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetFortress(playerId), ">", 0);
         RandomMap.Info("Fortress Restriction Trigger built");
@@ -790,7 +790,7 @@ public partial class RMScript : RandomMap {
             TriggerCondition_PlayerIsBuilding(playerId, "No_Spc_Bard", ">", 0);
         }
         else {
-            CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_ConvertingPriest", isActive: true, runImmediately: true, isInitomlyOn: false, maxFirings: 4);
+            CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_ConvertingPriest", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
 
             TriggerCondition_TechStatusEquals(playerId, 2516, 0);

@@ -484,7 +484,7 @@ public partial class RMScript : RandomMap
 	#region From Imports
 	public int CreateTrigger(string name, bool isActive, bool runImmediately) { return this.CreateTrigger(name, isActive, runImmediately, false, 2, false, false); }
 	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping) { return this.CreateTrigger(name, isActive, runImmediately, isLooping, 2, false, false); }
-	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isInitomlyOn, int maxFirings) { return this.CreateTrigger(name, isActive, runImmediately, isInitomlyOn, maxFirings, false, false); }
+	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping, int priority) { return this.CreateTrigger(name, isActive, runImmediately, isLooping, priority, false, false); }
 	// default priority is 2, high priority is 1, and low priority is 4
 	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping, int priority, bool isNot, bool isOr)
 	{

@@ -18,7 +18,7 @@ public class TriggerApiTests
     public void TriggerWrappersWriteTheEngineTrigger()
     {
         RMScript script = Host.Start();
-        int id = script.CreateTrigger("Named", isActive: false, runImmediately: true, isInitomlyOn: true, maxFirings: 4);
+        int id = script.CreateTrigger("Named", isActive: false, runImmediately: true, isLooping: true, priority: 4);
         script.TriggerCondition_PlayerUnitCount(2, "Gr_Inf_Hoplite", ">=", 3);
         script.TriggerEffect_PlayerDestroyAllUnits(2);
         script.CreateTrigger("Ored", true, true, false, 1, true, true);
