@@ -12,7 +12,7 @@ public partial class RMScript : RandomMap {
         if (nQuestId>0) {
             
             int nUnitCount = RandomMap.VariableGet("EnemiesDefeatedMinUnitCount", 8);
-            bool bIncludeBuildings = RandomMap.VariableGet("EnemiesDefeatedIncludeMilitaryBuildings", (bool)false);
+            bool bIncludeBuildings = RandomMap.VariableGet("EnemiesDefeatedIncludeMilitaryBuildings", false);
             
             string szEnemiesDefeatedIDValue = RandomMap.VariableGet("EnemiesDefeatedID", string.Empty);
             if (!string.IsNullOrEmpty(szEnemiesDefeatedIDValue))
@@ -117,27 +117,27 @@ public partial class RMScript : RandomMap {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AttackDelayMod", _nAttackDelayMod);
                 }
 
-                bool _bAllowTCAge1 = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCAge1", (bool)false);
+                bool _bAllowTCAge1 = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCAge1", false);
                 if(_bAllowTCAge1==true) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowTCAge1", 1); 
                 }
 
-                bool _bAllowTCBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCBuilding", (bool)true);
+                bool _bAllowTCBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCBuilding", true);
                 if(_bAllowTCBuilding==false) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowTCBuilding", 0);
                 }
 
-                bool _bAllowFortBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowFortBuilding", (bool)true);
+                bool _bAllowFortBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowFortBuilding", true);
                 if(_bAllowFortBuilding==false) {
                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowFortBuilding", 0);
                 }
 
-                bool _bAllowAge4Siege = RandomMap.VariableGet("P" + currentPlayerId + "AllowAge4Siege", (bool)true);
+                bool _bAllowAge4Siege = RandomMap.VariableGet("P" + currentPlayerId + "AllowAge4Siege", true);
                 if(_bAllowAge4Siege==false) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowAge4Siege", 0);
                 }
                 
-                bool _bAllowResourcePatrol = RandomMap.VariableGet("P" + currentPlayerId + "AllowResourcePatrol", (bool)true);
+                bool _bAllowResourcePatrol = RandomMap.VariableGet("P" + currentPlayerId + "AllowResourcePatrol", true);
                 if(_bAllowResourcePatrol==false) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowResourcePatrol", 0);
                 }
@@ -167,13 +167,13 @@ public partial class RMScript : RandomMap {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_IncreaseBaseScale", _nIncreaseBaseScale);
                 }
 
-                bool _bForceTransportUsage = RandomMap.VariableGet("P" + currentPlayerId + "ForceTransportUsage", (bool)false);
+                bool _bForceTransportUsage = RandomMap.VariableGet("P" + currentPlayerId + "ForceTransportUsage", false);
                 TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_ForceTransports", _bForceTransportUsage ? 1 : 0);
 
                 int _nRandomSeed = RandomMap.RandInt(0, 99999);
                 TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_RandomSeed", _nRandomSeed);
 
-                bool _bAddMarketManager = RandomMap.VariableGet("P" + currentPlayerId + "AddMarketManager", (bool)false);
+                bool _bAddMarketManager = RandomMap.VariableGet("P" + currentPlayerId + "AddMarketManager", false);
                 if(_bAddMarketManager) {
                     Core_GTAddMarketManager(currentPlayerId);
                 }
@@ -222,7 +222,7 @@ public partial class RMScript : RandomMap {
             }
             CreateTrigger("UtilsGT_P" + nPlayerId + "_MM_" + szResourceFrom + "_TO_" + szResourceTo, true, false, true);
             // Delayed starts
-            TriggerCondition_Timer((float)(20 + (key * 7)));
+            TriggerCondition_Timer(20 + (key * 7));
             // Only trade if have at least one market
             TriggerCondition_PlayerUnitCount(nPlayerId, "AbstractMarket", ">", 0);
             // Check resource From is large
@@ -251,19 +251,19 @@ public partial class RMScript : RandomMap {
         }
 
         int nQuestId = RandomMap.VariableGet("QuestID", 0);
-        if (RandomMap.VariableGet("IsLEGENDARY", (bool)false) && nQuestId>0) {
+        if (RandomMap.VariableGet("IsLEGENDARY", false) && nQuestId>0) {
             CreateTrigger("UtilsGT_LegendaryCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerCondition_IsQuestComplete(nQuestId);
             TriggerEffect_QuestObjectiveComplete(10103, "LegendaryCompleteTracker");
             TriggerEffect_QuestObjectiveComplete(99001, "LegendaryCompleteTracker"); // Ashoka or Mookase(fog) Legendary Complete - attached to All of Asia
         }       
-        else if (RandomMap.VariableGet("bIsELITE", (bool)false) && nQuestId>0) {
+        else if (RandomMap.VariableGet("bIsELITE", false) && nQuestId>0) {
             CreateTrigger("UtilsGT_EliteCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerCondition_IsQuestComplete(nQuestId);
             TriggerEffect_QuestObjectiveComplete(10103, "EliteCompleteTracker");
             TriggerEffect_QuestObjectiveComplete(99001, "EliteCompleteTracker"); // Ashoka or Mookase(fog) Elite Complete - attached to All of Asia
         }
-        else if (RandomMap.VariableGet("IsREPEAT", (bool)false) && nQuestId>0) {
+        else if (RandomMap.VariableGet("IsREPEAT", false) && nQuestId>0) {
             CreateTrigger("UtilsGT_RepeatCompleteTracker", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerCondition_IsQuestComplete(nQuestId);
             TriggerEffect_QuestObjectiveComplete(10103, "RepeatCompleteTracker");
@@ -292,7 +292,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (RandomMap.VariableGet("IsLEGENDARY", (bool)false)) {
+        if (RandomMap.VariableGet("IsLEGENDARY", false)) {
             int[] nObjectiveIds = null;
             switch(szEventId) {
                 case "Halloween":
@@ -319,7 +319,7 @@ public partial class RMScript : RandomMap {
                 }
             }
         }
-        else if (RandomMap.VariableGet("bIsELITE", (bool)false)) {
+        else if (RandomMap.VariableGet("bIsELITE", false)) {
             int nObjectiveId = 0;
             switch(szEventId) {
                 case "Halloween":
@@ -344,7 +344,7 @@ public partial class RMScript : RandomMap {
                 TriggerEffect_QuestObjectiveComplete(nObjectiveId, "EventEliteCompleteTracker");
             }
         }
-        else if (RandomMap.VariableGet("IsREPEAT", (bool)false)) {
+        else if (RandomMap.VariableGet("IsREPEAT", false)) {
             int nObjectiveId = 0;
             switch(szEventId) {
                 case "Halloween":
@@ -371,7 +371,7 @@ public partial class RMScript : RandomMap {
         }
 
         // ** ACHIEVEMENT 4 Coop Based events which have an achievement
-        bool bIsCoopGame = RandomMap.VariableGet("IsCOOPGAME", (bool)false);
+        bool bIsCoopGame = RandomMap.VariableGet("IsCOOPGAME", false);
         int nMainPlayerId = RandomMap.VariableGet("MainPlayerID", -1);
         int nCoopPlayerId = RandomMap.VariableGet("CoopPlayerID", -1);
         if(bIsCoopGame || (nMainPlayerId!=-1 && nCoopPlayerId!=-1 && RandomMap.IsPlayerHuman(nCoopPlayerId))) {
@@ -416,7 +416,7 @@ public partial class RMScript : RandomMap {
         _mainPlayerId = nMainPlayerId;
         _coopPlayerId = nCoopPlayerId;
 
-        if (!RandomMap.VariableGet("OptionalRestrictTraining", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictTraining", false)) {
             RandomMap.Info("No optional Training Restrictions");
         }
         else {
@@ -426,7 +426,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictWall", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictWall", false)) {
             RandomMap.Info("No optional No Walls Restrictions");
         }
         else {
@@ -436,7 +436,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictGuardTowers", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictGuardTowers", false)) {
             RandomMap.Info("No Optional Guard Tower Restrictions");
         }
         else {
@@ -446,7 +446,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictTownCenter", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictTownCenter", false)) {
             RandomMap.Info("No Optional TownCenter Restrictions");
         }
         else {
@@ -456,7 +456,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictFortress", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictFortress", false)) {
             RandomMap.Info("No Optional Fortress Restrictions");
         }
         else {
@@ -466,7 +466,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictConvertingPriest", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictConvertingPriest", false)) {
             RandomMap.Info("No Optional ConvertingPriest Restrictions");
         }
         else {
@@ -476,7 +476,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictCaravans", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictCaravans", false)) {
             RandomMap.Info("No optional caravan restrictions");
         }
         else {
@@ -486,7 +486,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictFarms", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictFarms", false)) {
             RandomMap.Info("No optional farm restrictions");
         }
         else {
@@ -496,7 +496,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictResource", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictResource", false)) {
             RandomMap.Info("No Optional Resource Restrictions");
         }
         else {
@@ -506,14 +506,14 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictTime", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictTime", false)) {
             RandomMap.Info("No Optional Time Restrictions");
         }
         else {
             Core_OptionalRestrictTime();
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictMarkets", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictMarkets", false)) {
             RandomMap.Info("No Optional Market Restrictions");
         }
         else {
@@ -523,7 +523,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictSpearmen", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictSpearmen", false)) {
             RandomMap.Info("No Optional Spearmen Restrictions");
         }
         else {
@@ -533,7 +533,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictCavAndSpearmen", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictCavAndSpearmen", false)) {
             RandomMap.Info("No Optional Spearmen And Cav Restrictions");
         }
         else {
@@ -543,7 +543,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictNoSwanships", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictNoSwanships", false)) {
             RandomMap.Info("No Optional Swanship Restrictions");
         }
         else {
@@ -553,7 +553,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictBuildNothing", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictBuildNothing", false)) {
             RandomMap.Info("No Optional Build Nothing");
         }
         else {
@@ -563,7 +563,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictAge2", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictAge2", false)) {
             RandomMap.Info("No Optional Age 2 Restriction");
         }
         else {
@@ -573,7 +573,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictAge3", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictAge3", false)) {
             RandomMap.Info("No Optional Age 3 Restriction");
         }
         else {
@@ -583,7 +583,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictAge4", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictAge4", false)) {
             RandomMap.Info("No Optional Age 4 Restriction");
         }
         else {
@@ -593,14 +593,14 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictLoseNoFactories", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictLoseNoFactories", false)) {
             RandomMap.Info("No Optional Lose No Factories Restriction");
         }
         else {
             Core_OptionalRestrictLoseNoFactories();
         }
 
-        if (!RandomMap.VariableGet("OptionalRestrictPalintonon", (bool)false)) {
+        if (!RandomMap.VariableGet("OptionalRestrictPalintonon", false)) {
             RandomMap.Info("No Optional Palintonon Restrictions");
         }
         else {
