@@ -30,7 +30,7 @@ using System.Linq;
                 nAgeCap = 1;
             }
 
-            if (nCivArrayIndex == 1)
+            if (nCivArrayIndex == CIV_EGYPT)
             {
                 string strCivPrefix = Core_GetCivPrefix(strCompareCiv);
                 if (nAgeCap < 4)
@@ -129,7 +129,7 @@ using System.Linq;
             {
                 if (item.Value <= nAgeCap)
                 {
-                    if (nUnlockCivArrayIndex == 5 && RandomMap.IsPlayerHuman(PlayerID) && item.Key == "Bldg_StoreHouse")
+                    if (nUnlockCivArrayIndex == CIV_BABYLON && RandomMap.IsPlayerHuman(PlayerID) && item.Key == "Bldg_StoreHouse")
                         continue;
 
                     string strUnitOrUpgrade = m_CivPrefixArray[nUnlockCivArrayIndex] + item.Key;
@@ -197,7 +197,7 @@ using System.Linq;
                 }
             }
 
-            if (nUnlockCivArrayIndex == 1)
+            if (nUnlockCivArrayIndex == CIV_EGYPT)
             {
                 if (nAgeCap > 3)
                     TriggerEffect_SetTechStatus(PlayerID, 400, m_TechStatusObtainable);
@@ -219,7 +219,7 @@ using System.Linq;
                     TriggerEffect_SetTechStatus(PlayerID, 985, m_TechStatusActive);
                 }
             }
-            else if (nUnlockCivArrayIndex == 6)
+            else if (nUnlockCivArrayIndex == CIV_NORSE)
             {
                 if (nAgeCap > 2 && RandomMap.IsPlayerHuman(PlayerID))
                 {
@@ -480,8 +480,8 @@ using System.Linq;
             int nMinimum = Math.Min(4, Math.Max(1, nMinimumAllowAge));
             for (int i = (4 - nMinimum); i > 0; i--)
             {
-                TriggerEffect_SetTechStatus(PlayerID, m_TechData_Age[nCivArrayIndex, (3 - i)], 0);
-                TriggerEffect_SetTechStatus(PlayerID, m_TechData_DummyAge[nCivArrayIndex, (3 - i)], 0);
+                TriggerEffect_SetTechStatus(PlayerID, m_TechData_Age[nCivArrayIndex, (3 - i)], m_TechStatusInactive);
+                TriggerEffect_SetTechStatus(PlayerID, m_TechData_DummyAge[nCivArrayIndex, (3 - i)], m_TechStatusInactive);
             }
 
             m_CurrentCHTriggerIndex++;

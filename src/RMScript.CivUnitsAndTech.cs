@@ -199,7 +199,7 @@ public partial class RMScript : RandomMap
                 TriggerEffect_SetTechStatus(PlayerID, 931, m_TechStatusActive);
             }
 
-            if (CivArrayIndex == 4 && Data.ECO_TechLevel > 1)
+            if (CivArrayIndex == CIV_ROMAN && Data.ECO_TechLevel > 1)
             {
                 TriggerEffect_SetTechStatus(PlayerID, 1069, m_TechStatusActive);
             }
@@ -733,7 +733,7 @@ public partial class RMScript : RandomMap
     public string UtilsCH_GetStoreHouse(int PlayerID)
     {
         string result =UtilsCH_GetPlayerCivUnitBySuffix(PlayerID, "Bldg_StoreHouse");
-        if (UtilsCH_IsCivMatching(PlayerID, 5))
+        if (UtilsCH_IsCivMatching(PlayerID, CIV_BABYLON))
         {
             result = "Ba_Civ_OxCart";
         }

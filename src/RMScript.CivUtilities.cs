@@ -720,7 +720,7 @@ public partial class RMScript : RandomMap
 
       for (int TheTechID = 0; TheTechID < 1544; TheTechID++)
       {
-         TriggerEffect_SetTechStatus(PlayerID, TheTechID, 0);
+         TriggerEffect_SetTechStatus(PlayerID, TheTechID, m_TechStatusInactive);
       }
 
       m_CurrentCHTriggerIndex++;
@@ -754,7 +754,7 @@ public partial class RMScript : RandomMap
       {
          if (Info.ChampionTech > -1)
          {
-            TriggerEffect_SetTechStatus(PlayerID, Info.ChampionTech, 0);
+            TriggerEffect_SetTechStatus(PlayerID, Info.ChampionTech, m_TechStatusInactive);
          }
       }
 
@@ -762,7 +762,7 @@ public partial class RMScript : RandomMap
       {
          if ( techInfo.TechID > -1 )
          {
-            TriggerEffect_SetTechStatus(PlayerID, techInfo.TechID, 0);
+            TriggerEffect_SetTechStatus(PlayerID, techInfo.TechID, m_TechStatusInactive);
          }
       }
 

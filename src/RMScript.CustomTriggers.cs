@@ -123,7 +123,7 @@ public partial class RMScript : RandomMap
             if (dTechList.ContainsKey(strTechName))
             {
                 int techID = dTechList[strTechName];
-                TriggerEffect_SetTechStatus(playerID, techID, 2);
+                TriggerEffect_SetTechStatus(playerID, techID, m_TechStatusActive);
             }
         }
         return triggerID;
@@ -523,8 +523,8 @@ public partial class RMScript : RandomMap
         //Set the status of the wall and tower techs for every age
         for (int i = 1; i <= 4; i++)
         {
-            TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, MiscTechType.TechWAL, i), 2);
-            TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, MiscTechType.TechTOW, i), 2);
+            TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, MiscTechType.TechWAL, i), m_TechStatusActive);
+            TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, MiscTechType.TechTOW, i), m_TechStatusActive);
         }
         //Add high powered fortress upgrades
         UtilsCT_ModifyUnitHealth(playerID, UtilsCH_GetFortress(playerID), 15000f, 0f);

@@ -69,13 +69,13 @@ public partial class RMScript : RandomMap {
                         
                         // Artificially count them as defeated if:
                         // Case 1: neutral or alive and ...
-                        CreateTrigger("UtilsGT_DM_T" + currentTeamId + "_P" + currentPlayerId + "_Case1", true, false, false, 2, true, false);
+                        CreateTrigger("UtilsGT_DM_T" + currentTeamId + "_P" + currentPlayerId + "_Case1", true, false, false, (int)TriggerPriority.Default, true, false);
                         RemoveTriggerCondition("Always");
                         TriggerEffect_QuestVarSet(szVarName, 1);
                         TriggerCondition_PlayerActive(currentPlayerId);
                         
                         // Case 2: neutral or diplo changed to ally
-                        CreateTrigger("UtilsGT_DM_T" + currentTeamId + "_P" + currentPlayerId + "_Case2", true, false, false, 2, true, false);
+                        CreateTrigger("UtilsGT_DM_T" + currentTeamId + "_P" + currentPlayerId + "_Case2", true, false, false, (int)TriggerPriority.Default, true, false);
                         RemoveTriggerCondition("Always");
                         TriggerEffect_QuestVarSet(szVarName, 1);
                         TriggerCondition_DiplomacyChange(currentPlayerId, "enemy",1);
@@ -783,7 +783,7 @@ public partial class RMScript : RandomMap {
             TriggerEffect_QuestObjectiveFail(nQuestId, "OptionalRestrictConvertingPriest");
         }
 
-        if(UtilsCH_IsCivMatching(playerId, 6)) {
+        if(UtilsCH_IsCivMatching(playerId, CIV_NORSE)) {
             CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_ConvertingPriest", true, true, false, 4, false, true);
             TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
             TriggerCondition_PlayerIsBuilding(playerId, "No_Spc_Seer", ">", 0);
@@ -793,7 +793,7 @@ public partial class RMScript : RandomMap {
             CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_ConvertingPriest", isActive: true, runImmediately: true, isLooping: false, priority: 4);
             TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
 
-            TriggerCondition_TechStatusEquals(playerId, 2516, 0);
+            TriggerCondition_TechStatusEquals(playerId, 2516, m_TechStatusInactive);
             TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetConvertingPriestUnit(playerId), ">", 0);
         }
         RandomMap.Info("ConvertingPriest Restriction Trigger built");

@@ -619,9 +619,9 @@ public partial class RMScript : RandomMap
 					for (var age = 1; age <= 4; age++)
 					{
 						TriggerEffect_SetTechStatus(iEnemy, UtilsCH_GetMiscTechByTypeAndAge(iEnemy,
-							MiscTechType.TechWAL, age), 2);
+							MiscTechType.TechWAL, age), m_TechStatusActive);
 						TriggerEffect_SetTechStatus(iEnemy, UtilsCH_GetMiscTechByTypeAndAge(iEnemy,
-							MiscTechType.TechTOW, age), 2);
+							MiscTechType.TechTOW, age), m_TechStatusActive);
 					}
 				}
 
@@ -670,29 +670,29 @@ public partial class RMScript : RandomMap
 
 		// Walls & Towers
 		// Upgrade enemy walls and towers for the diff amount.
-		TriggerEffect_SetTechStatus(playerId, 53, 2);
-		TriggerEffect_SetTechStatus(playerId, 54, 2);
-		TriggerEffect_SetTechStatus(playerId, 268, 2);
+		TriggerEffect_SetTechStatus(playerId, 53, m_TechStatusActive);
+		TriggerEffect_SetTechStatus(playerId, 54, m_TechStatusActive);
+		TriggerEffect_SetTechStatus(playerId, 268, m_TechStatusActive);
 
 		// if Civ is "Athenians", don't upgrade to age2
-		if (UtilsCH_IsCivMatching(playerId, 5))
+		if (UtilsCH_IsCivMatching(playerId, CIV_BABYLON))
 		{
 			// civ skip age 2, next age to upgrade up to is Classical which is age3
-			TriggerEffect_SetTechStatus(playerId, 1502, 2);
-			TriggerEffect_SetTechStatus(playerId, 1503, 2);
-			TriggerEffect_SetTechStatus(playerId, 1504, 2);
+			TriggerEffect_SetTechStatus(playerId, 1502, m_TechStatusActive);
+			TriggerEffect_SetTechStatus(playerId, 1503, m_TechStatusActive);
+			TriggerEffect_SetTechStatus(playerId, 1504, m_TechStatusActive);
 		}
 		else
 		{
 			// Walls & Towers
 			// Upgrade enemy walls and towers for explorer diff to age 2.
-			TriggerEffect_SetTechStatus(playerId, 57, 2);
-			TriggerEffect_SetTechStatus(playerId, 58, 2);
-			TriggerEffect_SetTechStatus(playerId, 59, 2);
+			TriggerEffect_SetTechStatus(playerId, 57, m_TechStatusActive);
+			TriggerEffect_SetTechStatus(playerId, 58, m_TechStatusActive);
+			TriggerEffect_SetTechStatus(playerId, 59, m_TechStatusActive);
 		}
 
 		// Upgrade Agora
-		TriggerEffect_SetTechStatus(playerId, 302, 2);
+		TriggerEffect_SetTechStatus(playerId, 302, m_TechStatusActive);
 	}
 
 	private void ForcePlayerAgeUp(int playerId, int age, bool upgradeTech)
@@ -708,8 +708,8 @@ public partial class RMScript : RandomMap
 		CreateTrigger("UtilsCeleste_Force_Age_" + age + "_P" + playerId, true, true, false);
 		for (var i = 2; i <= age; i++)
 		{
-			if (UtilsCH_IsCivMatching(playerId, 2) || age == 2 && UtilsCH_IsCivMatching(playerId, 5)) break;
-			TriggerEffect_SetTechStatus(playerId, UtilsCH_GetAgeTechID(playerId, i), 2);
+			if (UtilsCH_IsCivMatching(playerId, 2) || age == 2 && UtilsCH_IsCivMatching(playerId, CIV_BABYLON)) break;
+			TriggerEffect_SetTechStatus(playerId, UtilsCH_GetAgeTechID(playerId, i), m_TechStatusActive);
 		}
 	}
 

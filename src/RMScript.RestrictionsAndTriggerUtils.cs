@@ -106,7 +106,7 @@ public partial class RMScript : RandomMap
 		Info("Optional restriction: Siege: " + restSie.ToString());
 		List<string> prohibited = UtilsCH_GetDisallowedUnits(playerId, restInf, restArc, restCav, restShp, restSpc, restSie);
 		string id = "P" + playerId + "_Utils_Disallowed_OptionalRestriction";
-		CreateTrigger(id, true, true, false, 2, false, true);
+		CreateTrigger(id, true, true, false, (int)TriggerPriority.Default, false, true);
 		if (playerId == 1) TriggerEffect_QuestVarSet("MainPlayer_Failed_RestrictTraining", 1);
 		else TriggerEffect_QuestVarSet("CoopPlayer_Failed_RestrictTraining", 1);
 		for (int i = 0; i < prohibited.Count; i++)
@@ -130,14 +130,14 @@ public partial class RMScript : RandomMap
 		if (noStone || noFood || noWood || noGold)
 		{
 			CreateTrigger("UtilsGT_OR_P" + playerId + "_DisableResourceTrickleMilestone", true, true, false, 4, false, false);
-			TriggerEffect_SetTechStatus(playerId, 1196, 0);
+			TriggerEffect_SetTechStatus(playerId, 1196, m_TechStatusInactive);
 		}
 
 		// No Stone
 		if (noStone == true)
 		{
 			CreateTrigger("UtilsGT_OR_P" + playerId + "_RemoveMilestoneStone", true, true, false, 4, false, false);
-				TriggerCondition_TechStatusEquals(playerId, 1183, 2);
+				TriggerCondition_TechStatusEquals(playerId, 1183, m_TechStatusActive);
 			TriggerEffect_GrantResources(playerId, "stone", -25);
 
 			// Explicit restriction fail
@@ -283,7 +283,7 @@ public partial class RMScript : RandomMap
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 
 		CreateTrigger("UtilsGT_OR_Age2_P" + playerId, true, true, false, 4, false, false);
-		TriggerCondition_TechStatusEquals(playerId, UtilsCH_GetAgeTechID(playerId, 2), 2);
+		TriggerCondition_TechStatusEquals(playerId, UtilsCH_GetAgeTechID(playerId, 2), m_TechStatusActive);
 		TriggerEffect_QuestObjectiveFail(questId, "OptionalRestrictAge2");
 	}
 
@@ -293,7 +293,7 @@ public partial class RMScript : RandomMap
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 		
 		CreateTrigger("UtilsGT_OR_Age3_P" + playerId, true, true, false, 4, false, false);
-		TriggerCondition_TechStatusEquals(playerId, UtilsCH_GetAgeTechID(playerId, 3), 2);
+		TriggerCondition_TechStatusEquals(playerId, UtilsCH_GetAgeTechID(playerId, 3), m_TechStatusActive);
 		TriggerEffect_QuestObjectiveFail(questId, "OptionalRestrictAge3");
 	}
 
@@ -303,7 +303,7 @@ public partial class RMScript : RandomMap
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 
 		CreateTrigger("UtilsGT_OR_Age4_P" + playerId, true, true, false, 4, false, false);
-		TriggerCondition_TechStatusEquals(playerId, UtilsCH_GetAgeTechID(playerId, 4), 2);
+		TriggerCondition_TechStatusEquals(playerId, UtilsCH_GetAgeTechID(playerId, 4), m_TechStatusActive);
 		TriggerEffect_QuestObjectiveFail(questId, "OptionalRestrictAge4");
 	}
 
@@ -482,8 +482,8 @@ public partial class RMScript : RandomMap
 
 	#endregion
 	#region From Imports
-	public int CreateTrigger(string name, bool isActive, bool runImmediately) { return this.CreateTrigger(name, isActive, runImmediately, false, 2, false, false); }
-	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping) { return this.CreateTrigger(name, isActive, runImmediately, isLooping, 2, false, false); }
+	public int CreateTrigger(string name, bool isActive, bool runImmediately) { return this.CreateTrigger(name, isActive, runImmediately, false, (int)TriggerPriority.Default, false, false); }
+	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping) { return this.CreateTrigger(name, isActive, runImmediately, isLooping, (int)TriggerPriority.Default, false, false); }
 	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping, int priority) { return this.CreateTrigger(name, isActive, runImmediately, isLooping, priority, false, false); }
 	// default priority is 2, high priority is 1, and low priority is 4
 	public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping, int priority, bool isNot, bool isOr)
