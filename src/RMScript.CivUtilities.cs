@@ -680,9 +680,9 @@ public partial class RMScript : RandomMap
          TriggerEffect_ForbidAndDisableUnit(PlayerID, UT);
       }
 
-      foreach( UnitTechInfo Info in m_MILITARY_UNITS[CivArrayIndex] )
+      foreach( UnitTechInfo mtInfo in m_MILITARY_UNITS[CivArrayIndex] )
       {
-         string UT = strPrefix + Info.UnitType;
+         string UT = strPrefix + mtInfo.UnitType;
          TriggerEffect_ForbidAndDisableUnit(PlayerID, UT);
       }
 
@@ -750,11 +750,11 @@ public partial class RMScript : RandomMap
       }
       int trigID = CreateTrigger("UtilsCH_FORBIDCIVTECH_P" + PlayerID + "_" + m_CurrentCHTriggerIndex, true, true);
 
-      foreach( UnitTechInfo Info in m_MILITARY_UNITS[CivArrayIndex] )
+      foreach( UnitTechInfo mtInfo in m_MILITARY_UNITS[CivArrayIndex] )
       {
-         if (Info.ChampionTech > -1)
+         if (mtInfo.ChampionTech > -1)
          {
-            TriggerEffect_SetTechStatus(PlayerID, Info.ChampionTech, m_TechStatusInactive);
+            TriggerEffect_SetTechStatus(PlayerID, mtInfo.ChampionTech, m_TechStatusInactive);
          }
       }
 

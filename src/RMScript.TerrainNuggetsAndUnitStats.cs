@@ -295,12 +295,10 @@ public partial class RMScript : RandomMap {
                 }
             }
         }
-        int num = 0;
         string defaultRegion = "Greek Inland";
         if (regionList != null)
         {
-            num = RandomMap.RandInt(0, regionList.Count - 1);
-            defaultRegion = regionList[num];
+            defaultRegion = regionList[RandomMap.RandInt(0, regionList.Count - 1)];
         }
         RandomMap.Info("Setting random region " + defaultRegion);
         this.GetTerrain(defaultRegion);
@@ -347,22 +345,20 @@ public partial class RMScript : RandomMap {
 
     public void SetTimeOfDay(RMScript.timeOfDay eTOD, List<RMScript.timeOfDay> eTODList)
     {
-        int num = (int)eTOD;
+        int todIndex = (int)eTOD;
         if (eTOD == RMScript.timeOfDay.eTimeOfDayRandom)
         {
-            int index = 0;
             if (eTODList != null)
             {
-                index = RandomMap.RandInt(0, eTODList.Count - 1);
-                num = (int)eTODList[index];
+                todIndex = (int)eTODList[RandomMap.RandInt(0, eTODList.Count - 1)];
             }
             else
             {
-                num = RandomMap.RandInt(0, 3);
+                todIndex = RandomMap.RandInt(0, 3);
             }
-            RandomMap.Info("SetTimeOfDay Setting random time of day " + num);
+            RandomMap.Info("SetTimeOfDay Setting random time of day " + todIndex);
         }
-        switch ((RMScript.timeOfDay)num)
+        switch ((RMScript.timeOfDay)todIndex)
         {
             case RMScript.timeOfDay.eTimeOfDayMorning:
                 RandomMap.SetLightingSet("Morning");
@@ -722,8 +718,8 @@ public partial class RMScript : RandomMap {
 
     public int UtilsCT_ModifyUnitHealth(int nPlayerID, List<string> UnitList, float nAdjustment, float nDelay, int nChechPlayerID, string strCheckUnit, string Operator, int nCheckCount)
     {
-        int num = RandomMap.CreateTrigger("UtilsCT_UNITHEALTH_" + this.m_CurrentCTTriggerIndex);
-        RandomMap.SwitchToTrigger(num);
+        int triggerID = RandomMap.CreateTrigger("UtilsCT_UNITHEALTH_" + this.m_CurrentCTTriggerIndex);
+        RandomMap.SwitchToTrigger(triggerID);
         RandomMap.SetTriggerActive(true);
         if (nDelay > 0f)
         {
@@ -742,7 +738,7 @@ public partial class RMScript : RandomMap {
             this.TriggerEffect_ModifyProtounit(nPlayerID, current, RMScript.ModifyProtoUnitFields.Hitpoints, nAdjustment);
         }
         this.m_CurrentCTTriggerIndex++;
-        return num;
+        return triggerID;
     }
 
     public int UtilsCT_ModifyUnitSpeed(int nPlayerID, string strUnitType, float nAdjustment)
@@ -814,7 +810,7 @@ public partial class RMScript : RandomMap {
 
     public int UtilsCT_ModifyUnitDPS(int nPlayerID, List<string> UnitList, float nVS_BLD, float nVS_INF, float nVS_ARC, float nVS_CAV, bool bIsMelee)
     {
-        int num = this.CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + this.m_CurrentCTTriggerIndex, true, true);
+        int triggerID = this.CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + this.m_CurrentCTTriggerIndex, true, true);
         foreach (string current in UnitList)
         {
             if (bIsMelee)
@@ -857,7 +853,7 @@ public partial class RMScript : RandomMap {
             }
         }
         this.m_CurrentCTTriggerIndex++;
-        return num;
+        return triggerID;
     }
 
     public int UtilsCT_ModifyUnitDPSVsShips(int nPlayerID, string strUnitType, float nVS_SHP, bool isMelee)
@@ -869,13 +865,13 @@ public partial class RMScript : RandomMap {
 
     public int UtilsCT_ModifyUnitDPSVsShips(int nPlayerID, List<string> UnitList, float nVS_SHP, bool isMelee)
     {
-        int num = this.CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + this.m_CurrentCTTriggerIndex, true, true);
+        int triggerID = this.CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + this.m_CurrentCTTriggerIndex, true, true);
         foreach (string current in UnitList)
         {
             this.TriggerEffect_ModifyProtounit(nPlayerID, current, (!isMelee) ? RMScript.ModifyProtoUnitFields.RangedBonusVsShip : RMScript.ModifyProtoUnitFields.HandBonusVsShip, nVS_SHP);
         }
         this.m_CurrentCTTriggerIndex++;
-        return num;
+        return triggerID;
     }
 
     public int UtilsCT_ModifyUnitDPSVsVillagers(int nPlayerID, string strUnitType, float nVS_VIL, bool isMelee)
@@ -887,8 +883,8 @@ public partial class RMScript : RandomMap {
 
     public int UtilsCT_ModifyUnitDPSVsVillagers(int nPlayerID, List<string> UnitList, float nVS_VIL, bool isMelee)
     {
-        int num = RandomMap.CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + this.m_CurrentCTTriggerIndex);
-        RandomMap.SwitchToTrigger(num);
+        int triggerID = RandomMap.CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + this.m_CurrentCTTriggerIndex);
+        RandomMap.SwitchToTrigger(triggerID);
         RandomMap.SetTriggerActive(true);
         RandomMap.SetTriggerRunImmediately(true);
         foreach (string current in UnitList)
@@ -896,7 +892,7 @@ public partial class RMScript : RandomMap {
             this.TriggerEffect_ModifyProtounit(nPlayerID, current, isMelee ? RMScript.ModifyProtoUnitFields.HandBonusVsAbstractVillager : RMScript.ModifyProtoUnitFields.RangedBonusVsAbstractVillager, nVS_VIL);
         }
         this.m_CurrentCTTriggerIndex++;
-        return num;
+        return triggerID;
     }
 
     public int UtilsCT_ModifyUnitCosts(int nPlayerID, string strUnitType, float nGold, float nWood, float nFood, float nStone)

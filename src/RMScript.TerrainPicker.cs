@@ -5,7 +5,7 @@ public partial class RMScript : RandomMap
 {
     public void InitializeTerrainPicker()
     {
-        List<string> IndianLightingSetList = new List<string>()
+        List<string> DefaultLightingSetList = new List<string>()
         {
           "Morning",
           "Noon",
@@ -36,7 +36,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Cow",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -64,7 +64,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Boar",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -92,7 +92,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Boar",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -120,7 +120,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Cow",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -183,7 +183,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Elephant",
             BirdType = "Env_Seagull",
             HerdableType = "Goat",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Egypt
         });
@@ -211,7 +211,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Elephant",
             BirdType = "Env_Seagull",
             HerdableType = "Goat",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Egypt
         });
@@ -239,7 +239,7 @@ public partial class RMScript : RandomMap
             DangerousType = "ElephantAsian",
             BirdType = "Env_Seagull",
             HerdableType = "CowIndian",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Egypt
         });
@@ -267,7 +267,7 @@ public partial class RMScript : RandomMap
             DangerousType = "ElephantAsian",
             BirdType = "Env_Seagull",
             HerdableType = "CowIndian",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Egypt
         });
@@ -295,7 +295,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Goat",
             BirdType = "Env_Seagull",
             HerdableType = "Goat",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Egypt
         });
@@ -323,7 +323,7 @@ public partial class RMScript : RandomMap
             DangerousType = "BoarAlpine",
             BirdType = "Env_Raven",
             HerdableType = "Sheep",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Celt
         });
@@ -351,7 +351,7 @@ public partial class RMScript : RandomMap
             DangerousType = "BoarAlpine",
             BirdType = "Env_Owl",
             HerdableType = "Sheep",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Celt
         });
@@ -413,7 +413,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Goat",
             BirdType = "Env_Falcon",
             HerdableType = "Goat",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Egypt
         });
@@ -441,7 +441,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Hippopotamus",
             BirdType = "Env_Falcon",
             HerdableType = "Goat",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Egypt
         });
@@ -469,7 +469,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Boar",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = false,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -531,7 +531,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Boar",
             BirdType = "Env_Seagull",
             HerdableType = "Sheep",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = false,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -559,7 +559,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Boar",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = false,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -587,7 +587,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Boar",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = false,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -615,7 +615,7 @@ public partial class RMScript : RandomMap
             DangerousType = "Bear",
             BirdType = "Env_Raven",
             HerdableType = "SheepBrown",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Celt
         });
@@ -711,7 +711,7 @@ public partial class RMScript : RandomMap
             DangerousType = "WolfBrown",
             BirdType = "Env_Seagull",
             HerdableType = "Pig",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Greek
         });
@@ -739,7 +739,7 @@ public partial class RMScript : RandomMap
             DangerousType = "WolfBlack",
             BirdType = "Env_Seagull",
             HerdableType = "Cow",
-            LightingSets = IndianLightingSetList,
+            LightingSets = DefaultLightingSetList,
             AllowedInPvP = true,
             RegionType = TerrainPickerRegionType.Greek
         });
