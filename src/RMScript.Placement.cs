@@ -41,17 +41,10 @@ public partial class RMScript : RandomMap
 			}
 
 			// Get the player id.
-			int player = ExternObjGetTeam(i);
-			if (player < 0)
-			{
-				// The object is not assigned to a team, skip it.
-				continue;
-			}
-
-			int playerID = player;
+			int playerID = ExternObjGetTeam(i);
 			if (playerID < 0)
 			{
-				// The external object's player is not defined, skip this external object.
+				// The object is not assigned to a team, skip it.
 				continue;
 			}
 

@@ -632,12 +632,11 @@ public partial class RMScript : RandomMap {
 
     public void PlaceStartingUnits()
     {
-        Class pClass = playerGroupingClass;
         for (int Player = 1; Player < base.cNumberPlayers; Player = Player + 1)
         {
             Grouping pPlayerGrouping = new Grouping("Player Grouping" + Player, "Shared_Start_Small");
             pPlayerGrouping.SetGroupingPlaceOffMapOK(true);
-            pPlayerGrouping.AddToClass(pClass);
+            pPlayerGrouping.AddToClass(playerGroupingClass);
             pPlayerGrouping.SetRotationType(GroupingRotationType.SCRIPT_TOWARD_MAP);
             pPlayerGrouping.SetRotateUnitOrientations(false);
             pPlayerGrouping.PlaceAtLoc(Player, RandomMap.PlayerLocXFraction(Player), RandomMap.PlayerLocZFraction(Player), 1);
@@ -646,12 +645,11 @@ public partial class RMScript : RandomMap {
 
     public void PlaceStartingUnits(string strGroupingName)
     {
-        Class pClass = playerGroupingClass;
         for (int Player = 1; Player < base.cNumberPlayers; Player = Player + 1)
         {
             Grouping pPlayerGrouping = new Grouping("Player Grouping" + Player, strGroupingName);
             pPlayerGrouping.SetGroupingPlaceOffMapOK(true);
-            pPlayerGrouping.AddToClass(pClass);
+            pPlayerGrouping.AddToClass(playerGroupingClass);
             pPlayerGrouping.SetRotationType(GroupingRotationType.SCRIPT_TOWARD_MAP);
             pPlayerGrouping.SetRotateUnitOrientations(false);
             pPlayerGrouping.PlaceAtLoc(Player, RandomMap.PlayerLocXFraction(Player), RandomMap.PlayerLocZFraction(Player), 1);
