@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.Serialization.Formatters.Binary;
 
 public partial class RMScript : RandomMap
 {

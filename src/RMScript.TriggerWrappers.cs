@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-public partial class RMScript : global::RandomMap
+public partial class RMScript : RandomMap
 {
     #region TriggerCondition
     public void TriggerCondition_ArmyIsDead(int armyPlayerID, int armyID)
