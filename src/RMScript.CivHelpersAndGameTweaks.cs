@@ -587,8 +587,6 @@ using System.Linq;
 
         public string UtilsCH_GetCivPalintonon(int PlayerID)
         {
-            List<string> ledger = new List<string>();
-
             string strCompareCiv = RandomMap.GetPlayerCiv(PlayerID);
             string strCivPrefix = Core_GetCivPrefix(strCompareCiv);
             int nCivArrayIndex = Array.LastIndexOf(m_CivNameArray, strCompareCiv);
