@@ -101,80 +101,80 @@ public partial class RMScript : RandomMap {
                     TriggerEffect_ModifyProtounit(currentPlayerId, UtilsCH_GetTownCenter(currentPlayerId), ModifyProtoUnitFields.PopCapAddition, fIncreaseTCPopSlots);
                 }
 
-                int _nForcedResignMinCount = RandomMap.VariableGet("P" + currentPlayerId + "ForcedResignMinCount", 0);
-                if(_nForcedResignMinCount>0) {
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_ForcedResignMinCount", _nForcedResignMinCount);
+                int nForcedResignMinCount = RandomMap.VariableGet("P" + currentPlayerId + "ForcedResignMinCount", 0);
+                if(nForcedResignMinCount>0) {
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_ForcedResignMinCount", nForcedResignMinCount);
                 }
 
-                int _nTrainBonusMod = RandomMap.VariableGet("P" + currentPlayerId + "TrainBonusMod", -99);
-                if(_nTrainBonusMod>-99) {
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_TrainBonusMod", _nTrainBonusMod);
+                int nTrainBonusMod = RandomMap.VariableGet("P" + currentPlayerId + "TrainBonusMod", -99);
+                if(nTrainBonusMod>-99) {
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_TrainBonusMod", nTrainBonusMod);
                 }
 
-                int _nAttackDelayMod = RandomMap.VariableGet("P" + currentPlayerId + "AttackDelayMod", -99);
-                if(_nAttackDelayMod>-99) {
-                    _nAttackDelayMod = (_nAttackDelayMod * 60000) + RandomMap.RandInt(0,30000); // already is mod in minutes
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AttackDelayMod", _nAttackDelayMod);
+                int nAttackDelayMod = RandomMap.VariableGet("P" + currentPlayerId + "AttackDelayMod", -99);
+                if(nAttackDelayMod>-99) {
+                    nAttackDelayMod = (nAttackDelayMod * 60000) + RandomMap.RandInt(0,30000); // already is mod in minutes
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AttackDelayMod", nAttackDelayMod);
                 }
 
-                bool _bAllowTCAge1 = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCAge1", false);
-                if(_bAllowTCAge1==true) {
+                bool bAllowTCAge1 = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCAge1", false);
+                if(bAllowTCAge1==true) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowTCAge1", 1); 
                 }
 
-                bool _bAllowTCBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCBuilding", true);
-                if(_bAllowTCBuilding==false) {
+                bool bAllowTCBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowTCBuilding", true);
+                if(bAllowTCBuilding==false) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowTCBuilding", 0);
                 }
 
-                bool _bAllowFortBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowFortBuilding", true);
-                if(_bAllowFortBuilding==false) {
+                bool bAllowFortBuilding = RandomMap.VariableGet("P" + currentPlayerId + "AllowFortBuilding", true);
+                if(bAllowFortBuilding==false) {
                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowFortBuilding", 0);
                 }
 
-                bool _bAllowAge4Siege = RandomMap.VariableGet("P" + currentPlayerId + "AllowAge4Siege", true);
-                if(_bAllowAge4Siege==false) {
+                bool bAllowAge4Siege = RandomMap.VariableGet("P" + currentPlayerId + "AllowAge4Siege", true);
+                if(bAllowAge4Siege==false) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowAge4Siege", 0);
                 }
                 
-                bool _bAllowResourcePatrol = RandomMap.VariableGet("P" + currentPlayerId + "AllowResourcePatrol", true);
-                if(_bAllowResourcePatrol==false) {
+                bool bAllowResourcePatrol = RandomMap.VariableGet("P" + currentPlayerId + "AllowResourcePatrol", true);
+                if(bAllowResourcePatrol==false) {
                     TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_AllowResourcePatrol", 0);
                 }
 
-                int _nHatedEnemyOverride = RandomMap.VariableGet("P" + currentPlayerId + "HatedEnemyOverride", 0);
-                if(_nHatedEnemyOverride>0) {
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_HatedEnemyOverride", _nHatedEnemyOverride);
+                int nHatedEnemyOverride = RandomMap.VariableGet("P" + currentPlayerId + "HatedEnemyOverride", 0);
+                if(nHatedEnemyOverride>0) {
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_HatedEnemyOverride", nHatedEnemyOverride);
                 }
 
-                int _nHateThreshold = RandomMap.VariableGet("P" + currentPlayerId + "HateThreshold", 0);
-                if(_nHateThreshold>0) {
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_HateThreshold", _nHateThreshold);
+                int nHateThreshold = RandomMap.VariableGet("P" + currentPlayerId + "HateThreshold", 0);
+                if(nHateThreshold>0) {
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_HateThreshold", nHateThreshold);
                 }
 
-                int _nLandPatrolCount = RandomMap.VariableGet("P" + currentPlayerId + "LandPatrolCount", 0);
-                if(_nLandPatrolCount>0) {
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_CreateLandPatrol", _nLandPatrolCount);
+                int nLandPatrolCount = RandomMap.VariableGet("P" + currentPlayerId + "LandPatrolCount", 0);
+                if(nLandPatrolCount>0) {
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_CreateLandPatrol", nLandPatrolCount);
                 }
 
-                int _nNavalPatrolCount = RandomMap.VariableGet("P" + currentPlayerId + "NavalPatrolCount", 0);
-                if(_nNavalPatrolCount>0) {
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_CreateNavalPatrol", _nNavalPatrolCount);
+                int nNavalPatrolCount = RandomMap.VariableGet("P" + currentPlayerId + "NavalPatrolCount", 0);
+                if(nNavalPatrolCount>0) {
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_CreateNavalPatrol", nNavalPatrolCount);
                 }
 
-                int _nIncreaseBaseScale = RandomMap.VariableGet("P" + currentPlayerId + "IncreaseBaseScale", 0);
-                if(_nIncreaseBaseScale>0) {
-                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_IncreaseBaseScale", _nIncreaseBaseScale);
+                int nIncreaseBaseScale = RandomMap.VariableGet("P" + currentPlayerId + "IncreaseBaseScale", 0);
+                if(nIncreaseBaseScale>0) {
+                    TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_IncreaseBaseScale", nIncreaseBaseScale);
                 }
 
-                bool _bForceTransportUsage = RandomMap.VariableGet("P" + currentPlayerId + "ForceTransportUsage", false);
-                TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_ForceTransports", _bForceTransportUsage ? 1 : 0);
+                bool bForceTransportUsage = RandomMap.VariableGet("P" + currentPlayerId + "ForceTransportUsage", false);
+                TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_ForceTransports", bForceTransportUsage ? 1 : 0);
 
-                int _nRandomSeed = RandomMap.RandInt(0, 99999);
-                TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_RandomSeed", _nRandomSeed);
+                int nRandomSeed = RandomMap.RandInt(0, 99999);
+                TriggerEffect_AIFunc(currentPlayerId, "RMUpdate_RandomSeed", nRandomSeed);
 
-                bool _bAddMarketManager = RandomMap.VariableGet("P" + currentPlayerId + "AddMarketManager", false);
-                if(_bAddMarketManager) {
+                bool bAddMarketManager = RandomMap.VariableGet("P" + currentPlayerId + "AddMarketManager", false);
+                if(bAddMarketManager) {
                     Core_GTAddMarketManager(currentPlayerId);
                 }
 
