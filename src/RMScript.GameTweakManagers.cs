@@ -622,7 +622,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (playerId==1) {
+        if (playerId==_mainPlayerId) {
             CreateTrigger("UtilsGT_CaravansFailed", true, true, false, 4, false, true);
             TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictCaravans", "==", 1);
             TriggerCondition_QuestVarCheck("CoopPlayer_Failed_RestrictCaravans", "==", 1);
@@ -630,7 +630,7 @@ public partial class RMScript : RandomMap {
         }
 
         CreateTrigger("UtilsGT_OR_P" + playerId + "_No_Caravans", isActive: true, runImmediately: true, isLooping: false, priority: 4);
-        TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictCaravans" : "CoopPlayer_Failed_RestrictCaravans", 1);
+        TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictCaravans" : "CoopPlayer_Failed_RestrictCaravans", 1);
         TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetCaravan(playerId), ">", 0);
         RandomMap.Info("Caravan Restriction Trigger Built");
     }
@@ -646,7 +646,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (playerId==1) {
+        if (playerId==_mainPlayerId) {
             CreateTrigger("UtilsGT_OR_Build_No_Farms_Fail", true, true, false, 4, false, true);
             TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictFarms", "==", 1);
             TriggerCondition_QuestVarCheck("CoopPlayer_Failed_RestrictFarms", "==", 1);
@@ -655,7 +655,7 @@ public partial class RMScript : RandomMap {
 
         CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Farms", isActive: true, runImmediately: true, isLooping: false, priority: 4);
         RemoveTriggerCondition("Always");
-        TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictFarms" : "CoopPlayer_Failed_RestrictFarms", 1);
+        TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictFarms" : "CoopPlayer_Failed_RestrictFarms", 1);
         string civ = RandomMap.GetPlayerCiv(playerId);
         string civPrefix = Core_GetCivPrefix(civ);
         TriggerCondition_PlayerIsBuilding(playerId, civPrefix + "Bldg_Farm", ">", 0);
@@ -673,7 +673,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (playerId==1) {
+        if (playerId==_mainPlayerId) {
             CreateTrigger("UtilsGT_OR_Build_No_Walls_Fail", true, true, false, 4, false, true);
             TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictWall", "==", 1);
             TriggerCondition_QuestVarCheck("CoopPlayer_Failed_RestrictWall", "==", 1);
@@ -681,7 +681,7 @@ public partial class RMScript : RandomMap {
         }
 
         CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Walls", true, true, false, 4, false, true);
-        TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictWall" : "CoopPlayer_Failed_RestrictWall", 1);
+        TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictWall" : "CoopPlayer_Failed_RestrictWall", 1);
         List<string> walls = UtilsCH_GetListOfWalls(playerId);
         foreach(string wall in walls) {
             TriggerCondition_PlayerIsBuilding(playerId, wall, ">", 0);
@@ -703,7 +703,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (playerId==1) {
+        if (playerId==_mainPlayerId) {
             CreateTrigger("UtilsGT_OR_Build_No_Markets_Fail", true, true, false, 4, false, true);
             TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictMarkets", "==", 1);
             TriggerCondition_QuestVarCheck("CoopPlayer_Failed_RestrictMarkets", "==", 1);
@@ -712,7 +712,7 @@ public partial class RMScript : RandomMap {
 
         CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Markets", isActive: true, runImmediately: true, isLooping: false, priority: 4);
         RemoveTriggerCondition("Always");
-        TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictMarkets" : "CoopPlayer_Failed_RestrictMarkets", 1);
+        TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictMarkets" : "CoopPlayer_Failed_RestrictMarkets", 1);
         TriggerCondition_PlayerIsBuilding(playerId, civPrefix + "Bldg_Market", ">", 0);
         RandomMap.Info("Market Restriction Trigger built");
     }
@@ -728,7 +728,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (playerId==1) {
+        if (playerId==_mainPlayerId) {
             CreateTrigger("UtilsGT_OR_Build_No_GuardTowers_Fail", true, true, false, 4, false, true);
             TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictGuardTowers", "==", 1);
             TriggerCondition_QuestVarCheck("CoopPlayer_Failed_RestrictGuardTowers", "==", 1);
@@ -736,7 +736,7 @@ public partial class RMScript : RandomMap {
         }
 
         CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_GuardTowers", isActive: true, runImmediately: true, isLooping: false, priority: 4);
-        TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictGuardTowers" : "CoopPlayer_Failed_RestrictGuardTowers", 1);
+        TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictGuardTowers" : "CoopPlayer_Failed_RestrictGuardTowers", 1);
         TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetGuardtower(playerId), ">", 0);
         RandomMap.Info("Guard Tower Restriction Trigger built");
     }
@@ -752,7 +752,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (playerId==1) {
+        if (playerId==_mainPlayerId) {
             CreateTrigger("UtilsGT_OR_Build_No_Fortress_Fail", true, true, false, 4, false, true);
             TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictFortress", "==", 1);
             TriggerCondition_QuestVarCheck("CoopPlayer_Failed_RestrictFortress", "==", 1);
@@ -760,7 +760,7 @@ public partial class RMScript : RandomMap {
         }
 
         CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_Fortress", isActive: true, runImmediately: true, isLooping: false, priority: 4);
-        TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictFortress" : "CoopPlayer_Failed_RestrictFortress", 1);
+        TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictFortress" : "CoopPlayer_Failed_RestrictFortress", 1);
         TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetFortress(playerId), ">", 0);
         RandomMap.Info("Fortress Restriction Trigger built");
     }
@@ -776,7 +776,7 @@ public partial class RMScript : RandomMap {
             return;
         }
 
-        if (playerId==1) {
+        if (playerId==_mainPlayerId) {
             CreateTrigger("UtilsGT_OR_Build_No_ConvertingPriest_Fail", true, true, false, 4, false, true);
             TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictConvertingPriest", "==", 1);
             TriggerCondition_QuestVarCheck("CoopPlayer_Failed_RestrictConvertingPriest", "==", 1);
@@ -785,13 +785,13 @@ public partial class RMScript : RandomMap {
 
         if(UtilsCH_IsCivMatching(playerId, CIV_NORSE)) {
             CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_ConvertingPriest", true, true, false, 4, false, true);
-            TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
+            TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
             TriggerCondition_PlayerIsBuilding(playerId, "No_Spc_Seer", ">", 0);
             TriggerCondition_PlayerIsBuilding(playerId, "No_Spc_Bard", ">", 0);
         }
         else {
             CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_ConvertingPriest", isActive: true, runImmediately: true, isLooping: false, priority: 4);
-            TriggerEffect_QuestVarSet(playerId==1 ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
+            TriggerEffect_QuestVarSet(playerId==_mainPlayerId ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
 
             TriggerCondition_TechStatusEquals(playerId, 2516, m_TechStatusInactive);
             TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetConvertingPriestUnit(playerId), ">", 0);

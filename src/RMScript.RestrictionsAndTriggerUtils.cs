@@ -12,7 +12,7 @@ public partial class RMScript : RandomMap
 		int questId = VariableGet("QuestID", 0);
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 
-		if (playerId == 1)
+		if (playerId == _mainPlayerId)
 		{
 			//Reset any restriction we may have discovered through previous saving/resuming
 			CreateTrigger("UtilsGT_OR_Build_No_TownCenter_Fail", true, true, false, 4, false, true);
@@ -21,7 +21,7 @@ public partial class RMScript : RandomMap
 			TriggerEffect_QuestObjectiveFail(questId, "OptionalRestrictTownCenter");
 		}
 		CreateTrigger($"UtilsGT_OR_P{playerId}_Build_No_TownCenter", true, true, false, 4, false, false);
-		TriggerEffect_QuestVarSet(playerId == 1 ? "MainPlayer_Failed_RestrictTownCenter" : "CoopPlayer_Failed_RestrictTownCenter", 1);
+		TriggerEffect_QuestVarSet(playerId == _mainPlayerId ? "MainPlayer_Failed_RestrictTownCenter" : "CoopPlayer_Failed_RestrictTownCenter", 1);
 			TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetTownCenter(playerId), ">", 0);
 		
 		Info("TownCenter Restriction Trigger built");
@@ -34,7 +34,7 @@ public partial class RMScript : RandomMap
 		int questId = VariableGet("QuestID", 0);
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 
-		if (playerId == 1)
+		if (playerId == _mainPlayerId)
 		{
 			//Reset any restriction we may have discovered through previous saving/resuming
 			CreateTrigger("UtilsGT_OR_BuildOnlyCavAndSpearmen_Fail", true, true, false, 4, false, true);
@@ -46,7 +46,7 @@ public partial class RMScript : RandomMap
 		string civ = GetPlayerCiv(playerId);
 		string civPrefix = Core_GetCivPrefix(civ);
 		CreateTrigger($"UtilsGT_OR_P{playerId}_Build_Only_CavAndSpearmen", true, true, false, 4, false, true);
-		TriggerEffect_QuestVarSet(playerId == 1 ? "MainPlayer_Failed_RestrictCavAndSpearmen" : "CoopPlayer_Failed_RestrictCavAndSpearmen", 1);
+		TriggerEffect_QuestVarSet(playerId == _mainPlayerId ? "MainPlayer_Failed_RestrictCavAndSpearmen" : "CoopPlayer_Failed_RestrictCavAndSpearmen", 1);
 		for (int i = 0; i < prohibited.Count; i++)
 			if (prohibited[i].Equals(civPrefix + @"Inf_Spearman") == false)
 				TriggerCondition_PlayerIsBuilding(playerId, prohibited[i], ">", 0);
@@ -59,7 +59,7 @@ public partial class RMScript : RandomMap
 		int questId = VariableGet("QuestID", 0);
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 
-		if (playerId == 1)
+		if (playerId == _mainPlayerId)
 		{
 			//Reset any restriction we may have discovered through previous saving/resuming
 			CreateTrigger("UtilsGT_OR_BuildOnlySpearmen_Fail", true, true, false, 4, false, true);
@@ -71,7 +71,7 @@ public partial class RMScript : RandomMap
 		string civ = GetPlayerCiv(playerId);
 		string civPrefix = Core_GetCivPrefix(civ);
 		CreateTrigger($"UtilsGT_OR_P{playerId}_Build_Only_Spearmen", true, true, false, 4, false, true);
-		TriggerEffect_QuestVarSet(playerId == 1 ? "MainPlayer_Failed_RestrictSpearmen" : "CoopPlayer_Failed_RestrictSpearmen", 1);
+		TriggerEffect_QuestVarSet(playerId == _mainPlayerId ? "MainPlayer_Failed_RestrictSpearmen" : "CoopPlayer_Failed_RestrictSpearmen", 1);
 		for (int i = 0; i < prohibited.Count; i++)
 			if (prohibited[i].Equals(civPrefix + @"Inf_Spearman") == false)
 				TriggerCondition_PlayerIsBuilding(playerId, prohibited[i], ">", 0);
@@ -84,7 +84,7 @@ public partial class RMScript : RandomMap
 		int questId = VariableGet("QuestID", 0);
 		if (questId == 0) { Info("There wasn't a vaild QuestID"); return; }
 
-		if (playerId == 1)
+		if (playerId == _mainPlayerId)
 		{
 			//Reset any restriction we may have discovered through previous saving/resuming
 			CreateTrigger("UtilsGT_OR_TrainingRestriction_Fail", true, true, false, 4, false, true);
@@ -107,7 +107,7 @@ public partial class RMScript : RandomMap
 		List<string> prohibited = UtilsCH_GetDisallowedUnits(playerId, restInf, restArc, restCav, restShp, restSpc, restSie);
 		string id = "P" + playerId + "_Utils_Disallowed_OptionalRestriction";
 		CreateTrigger(id, true, true, false, (int)TriggerPriority.Default, false, true);
-		if (playerId == 1) TriggerEffect_QuestVarSet("MainPlayer_Failed_RestrictTraining", 1);
+		if (playerId == _mainPlayerId) TriggerEffect_QuestVarSet("MainPlayer_Failed_RestrictTraining", 1);
 		else TriggerEffect_QuestVarSet("CoopPlayer_Failed_RestrictTraining", 1);
 		for (int i = 0; i < prohibited.Count; i++)
 			TriggerCondition_PlayerIsBuilding(playerId, prohibited[i], ">", 0);
@@ -141,7 +141,7 @@ public partial class RMScript : RandomMap
 			TriggerEffect_GrantResources(playerId, "stone", -25);
 
 			// Explicit restriction fail
-			if (playerId == 1)
+			if (playerId == _mainPlayerId)
 			{
 				CreateTrigger("UtilsGT_OR_Accumulate_No_Stone_Fail", true, true, false, 4, false, true);
 					TriggerCondition_QuestVarCheck("MainPlayer_Failed_Accumulate_No_Stone", "==", 1);
@@ -153,13 +153,13 @@ public partial class RMScript : RandomMap
 			CreateTrigger("UtilsGT_OR_P" + playerId + "_Accumulate_No_Stone", true, true, false, 4, false, false);
 				RemoveTriggerCondition("Always");
 				TriggerCondition_PlayerResourceCount(playerId, "Stone", ">", 0);
-			TriggerEffect_QuestVarSet(playerId == 1 ? "MainPlayer_Failed_Accumulate_No_Stone" : "CoopPlayer_Failed_Accumulate_No_Stone", 1);
+			TriggerEffect_QuestVarSet(playerId == _mainPlayerId ? "MainPlayer_Failed_Accumulate_No_Stone" : "CoopPlayer_Failed_Accumulate_No_Stone", 1);
 		}
 
 		// No Food
 		if (noFood == true)
 		{
-			if (playerId == 1)
+			if (playerId == _mainPlayerId)
 			{
 				CreateTrigger("UtilsGT_OR_Accumulate_No_Food_Fail", true, true, false, 4, false, true);
 					TriggerCondition_QuestVarCheck("MainPlayer_Failed_Accumulate_No_Food", "==", 1);
@@ -170,13 +170,13 @@ public partial class RMScript : RandomMap
 			CreateTrigger("UtilsGT_OR_P" + playerId + "_Accumulate_No_Food", true, true, false, 4, false, false);
 				RemoveTriggerCondition("Always");
 				TriggerCondition_PlayerResourceCount(playerId, "Food", ">", 0);
-			TriggerEffect_QuestVarSet(playerId == 1 ? "MainPlayer_Failed_Accumulate_No_Food" : "CoopPlayer_Failed_Accumulate_No_Food", 1);
+			TriggerEffect_QuestVarSet(playerId == _mainPlayerId ? "MainPlayer_Failed_Accumulate_No_Food" : "CoopPlayer_Failed_Accumulate_No_Food", 1);
 		}
 
 		// No Wood
 		if (noWood == true)
 		{
-			if (playerId == 1)
+			if (playerId == _mainPlayerId)
 			{
 				CreateTrigger("UtilsGT_OR_Accumulate_No_Wood_Fail", true, true, false, 4, false, true);
 					TriggerCondition_QuestVarCheck("MainPlayer_Failed_Accumulate_No_Wood", "==", 1);
@@ -187,13 +187,13 @@ public partial class RMScript : RandomMap
 			CreateTrigger("UtilsGT_OR_P" + playerId + "_Accumulate_No_Wood", true, true, false, 4, false, false);
 				RemoveTriggerCondition("Always");
 				TriggerCondition_PlayerResourceCount(playerId, "Wood", ">", 0);
-			TriggerEffect_QuestVarSet(playerId == 1 ? "MainPlayer_Failed_Accumulate_No_Wood" : "CoopPlayer_Failed_Accumulate_No_Wood", 1);
+			TriggerEffect_QuestVarSet(playerId == _mainPlayerId ? "MainPlayer_Failed_Accumulate_No_Wood" : "CoopPlayer_Failed_Accumulate_No_Wood", 1);
 		}
 
 		// No Gold
 		if (noGold == true)
 		{
-			if (playerId == 1)
+			if (playerId == _mainPlayerId)
 			{
 				CreateTrigger("UtilsGT_OR_Accumulate_No_Gold_Fail", true, true, false, 4, false, true);
 					TriggerCondition_QuestVarCheck("MainPlayer_Failed_Accumulate_No_Gold", "==", 1);
@@ -204,7 +204,7 @@ public partial class RMScript : RandomMap
 			CreateTrigger("UtilsGT_OR_P" + playerId + "_Accumulate_No_Gold", true, true, false, 4, false, false);
 				RemoveTriggerCondition("Always");
 				TriggerCondition_PlayerResourceCount(playerId, "Gold", ">", 0);
-			if (playerId == 1) TriggerEffect_QuestVarSet("MainPlayer_Failed_Accumulate_No_Gold", 1);
+			if (playerId == _mainPlayerId) TriggerEffect_QuestVarSet("MainPlayer_Failed_Accumulate_No_Gold", 1);
 			else TriggerEffect_QuestVarSet("CoopPlayer_Failed_Accumulate_No_Gold", 1);
 		}
 	}
@@ -236,7 +236,7 @@ public partial class RMScript : RandomMap
 		int questId = VariableGet("QuestID", 0);
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 
-		if (playerId == 1)
+		if (playerId == _mainPlayerId)
 		{
 			//Reset any restriction we may have discovered through previous saving/resuming
 			CreateTrigger("UtilsGT_OR_Train_No_Swanships_Fail", true, true, false, 4, false, true);
@@ -247,7 +247,7 @@ public partial class RMScript : RandomMap
 		CreateTrigger("UtilsGT_OR_P" + playerId + "_Train_No_Swanships", true, true, false, 4, false, false);
 		RemoveTriggerCondition("Always");
 			TriggerCondition_PlayerIsBuilding(playerId, "ce_shp_warship", ">", 0);
-		if (playerId == 1) TriggerEffect_QuestVarSet("MainPlayer_Failed_RestrictSwanships", 1);
+		if (playerId == _mainPlayerId) TriggerEffect_QuestVarSet("MainPlayer_Failed_RestrictSwanships", 1);
 		else TriggerEffect_QuestVarSet("CoopPlayer_Failed_RestrictSwanships", 1);
 	}
 
@@ -261,7 +261,7 @@ public partial class RMScript : RandomMap
 		List<string> prohibited = UtilsCH_GetEverything(playerId);
 		if (prohibited != null)
 		{
-			if (playerId == 1)
+			if (playerId == _mainPlayerId)
 			{
 				CreateTrigger("UtilsGT_OR_BuildNothing_Fail", true, true, false, 4, false, true);
 				TriggerCondition_QuestVarCheck("MainPlayer_Failed_RestrictBuildNothing", "==", 1);
@@ -270,7 +270,7 @@ public partial class RMScript : RandomMap
 			}
 
 			CreateTrigger("UtilsGT_OR_BuildNothing", true, true, false, 4, false, true);
-			if (playerId == 1) TriggerEffect_QuestVarSet("MainPlayer_Failed_RestrictBuildNothing", 1);
+			if (playerId == _mainPlayerId) TriggerEffect_QuestVarSet("MainPlayer_Failed_RestrictBuildNothing", 1);
 			else TriggerEffect_QuestVarSet("CoopPlayer_Failed_RestrictBuildNothing", 1);
 			for (int i = 0; i < prohibited.Count; i++)
 				TriggerCondition_PlayerIsBuilding(playerId, prohibited[i], ">", 0);
@@ -318,11 +318,11 @@ public partial class RMScript : RandomMap
 		if (questId == 0) { Info("Invalid QuestID"); return; }
 
 		CreateTrigger("UtilsGT_OR_LoseNoFactories", true, true, false, 4, false, true);
-		if (infFactoryCount > 0) TriggerCondition_PlayerUnitCount(1, UtilsCH_GetCivFactory_INF01(1), "<", infFactoryCount);
-		if (arcFactoryCount > 0) TriggerCondition_PlayerUnitCount(1, UtilsCH_GetCivFactory_ARC01(1), "<", arcFactoryCount);
-		if (cavFactoryCount > 0) TriggerCondition_PlayerUnitCount(1, UtilsCH_GetCivFactory_CAV01(1), "<", cavFactoryCount);
-		if (sieFactoryCount > 0) TriggerCondition_PlayerUnitCount(1, UtilsCH_GetCivFactory_SIE01(1), "<", sieFactoryCount);
-		if (navFactoryCount > 0) TriggerCondition_PlayerUnitCount(1, UtilsCH_GetCivFactory_NAV01(1), "<", navFactoryCount);
+		if (infFactoryCount > 0) TriggerCondition_PlayerUnitCount(_mainPlayerId, UtilsCH_GetCivFactory_INF01(_mainPlayerId), "<", infFactoryCount);
+		if (arcFactoryCount > 0) TriggerCondition_PlayerUnitCount(_mainPlayerId, UtilsCH_GetCivFactory_ARC01(_mainPlayerId), "<", arcFactoryCount);
+		if (cavFactoryCount > 0) TriggerCondition_PlayerUnitCount(_mainPlayerId, UtilsCH_GetCivFactory_CAV01(_mainPlayerId), "<", cavFactoryCount);
+		if (sieFactoryCount > 0) TriggerCondition_PlayerUnitCount(_mainPlayerId, UtilsCH_GetCivFactory_SIE01(_mainPlayerId), "<", sieFactoryCount);
+		if (navFactoryCount > 0) TriggerCondition_PlayerUnitCount(_mainPlayerId, UtilsCH_GetCivFactory_NAV01(_mainPlayerId), "<", navFactoryCount);
 		TriggerEffect_QuestObjectiveFail(questId, "OptionalRestrictLoseNoFactories");
 	}
 
@@ -333,7 +333,7 @@ public partial class RMScript : RandomMap
 		int questId = VariableGet("QuestID", 0);
 		if (questId == 0) { Info("There wasn't a valid QuestID"); return; }
 
-		if (playerId == 1)
+		if (playerId == _mainPlayerId)
 		{
 			//Reset any restriction we may have discovered through previous saving/resuming
 			CreateTrigger("UtilsGT_OR_Build_No_Palintonon_Fail", true, true, false, 4, false, true);
@@ -342,7 +342,7 @@ public partial class RMScript : RandomMap
 			TriggerEffect_QuestObjectiveFail(questId, "OptionalRestrictPalintonon");
 		}
 		CreateTrigger($"UtilsGT_OR_P{playerId}_Build_No_Palintonon", true, true, false, 4, false, false);
-		TriggerEffect_QuestVarSet(playerId == 1 ? "MainPlayer_Failed_RestrictPalintonon" : "CoopPlayer_Failed_RestrictPalintonon", 1);
+		TriggerEffect_QuestVarSet(playerId == _mainPlayerId ? "MainPlayer_Failed_RestrictPalintonon" : "CoopPlayer_Failed_RestrictPalintonon", 1);
 			TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetCivPalintonon(playerId), ">", 0);
 
 		Info("Palintonon Restriction Trigger built");
