@@ -369,24 +369,33 @@ public partial class RMScript : RandomMap
         RandomMap.SetTriggerLoop(true);
         TriggerCondition_Timer(1f);
         TriggerCondition_UnitsInArea(buildingID, playerID, heroUnitType, 9f, "==", 1);
-        TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
+        if (max > 0)
+        {
+            TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
+        }
         TriggerEffect_FlashUnits(buildingID, 0.7f);
         int arrowSpawnTrigger = RandomMap.CreateTrigger(name + "_ArrowSpawn");
         int arrowDestroyTrigger = RandomMap.CreateTrigger(name + "_ArrowDestory");
         int arrowArmyID = RandomMap.CreateArmy(playerID, name + "QuestArrow");
-        RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.ZFractionToMeters(zLoc));
+        string arrowLocation = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.ZFractionToMeters(zLoc));
         RandomMap.SwitchToTrigger(arrowSpawnTrigger);
         RandomMap.SetTriggerRunImmediately(true);
         TriggerCondition_IsAlive(buildingID);
-        TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
-        TriggerEffect_ArmyDeploy(playerID, arrowArmyID, "Qst_ObjectiveMarkerHigh", location, 1, "true");
+        if (max > 0)
+        {
+            TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
+        }
+        TriggerEffect_ArmyDeploy(playerID, arrowArmyID, "Qst_ObjectiveMarkerHigh", arrowLocation, 1, "true");
         TriggerEffect_FireEvent(arrowDestroyTrigger);
         RandomMap.SwitchToTrigger(arrowDestroyTrigger);
         RandomMap.SetTriggerActive(false);
         RandomMap.SetTriggerOr(true);
         RandomMap.RemoveTriggerCondition("Always");
         TriggerCondition_IsDead(buildingID);
-        TriggerCondition_PlayerUnitCount(playerID, unitType, ">=", max);
+        if (max > 0)
+        {
+            TriggerCondition_PlayerUnitCount(playerID, unitType, ">=", max);
+        }
         TriggerEffect_ArmyDestroy(playerID, arrowArmyID);
         TriggerEffect_FireEvent(arrowSpawnTrigger);
         return deployTrigger;

@@ -155,6 +155,10 @@ public class TriggerApiTests
         Assert.Equal("195,0,195", RandomMap.Triggers[deploy].Effects[0].Param("Location"));
         Assert.Equal("0", Host.Trigger("Camp_Activate").Conditions[1].Param("DstObject"));
         Assert.Equal(new[] { "Is Dead", "Player Unit Count" }, Host.Trigger("Camp_ArrowDestory").Conditions.Select(c => c.Name));
+        Assert.Equal("200,0,200", Host.Trigger("Camp_ArrowSpawn").Effects[0].Param("Location"));
+        script.UtilsCT_CreateRecruitBuildingAndTriggers("Tent", 1, 0, "Gr_Hero", 0.5f, 0.5f, "Gr_Bldg_Barracks", "Gr_Inf_Hoplite", 30f, 0);
+        Assert.DoesNotContain(Host.Trigger("Tent_Flash").Conditions, c => c.Name == "Player Unit Count");
+        Assert.Equal(new[] { "Is Dead" }, Host.Trigger("Tent_ArrowDestory").Conditions.Select(c => c.Name));
 
         ObjectDef guard = new ObjectDef("guard");
         guard.AddItem("No_Inf_Hersir", 1, 0f);
