@@ -90,7 +90,7 @@ public class GameSetupTests
         Assert.Equal("CoopPlayer_Failed_RestrictFarms", Host.Trigger("UtilsGT_OR_P2_Build_No_Farms").Effects[0].Param("QVName"));
         Assert.Contains(RandomMap.Log, l => l.Contains("CoopPlayerID:[2]"));
 
-        Host.RunMain(Vars("OptionalRestrictFarms=true", "MainPlayerID=2", "CoopPlayerID=1"));
+        Host.RunMain(Vars("OptionalRestrictFarms=true", "MainPlayerID=2"));
         Assert.NotNull(Host.Trigger("UtilsGT_OR_Build_No_Farms_Fail"));
         Assert.Equal("MainPlayer_Failed_RestrictFarms", Host.Trigger("UtilsGT_OR_P2_Build_No_Farms").Effects[0].Param("QVName"));
     }
